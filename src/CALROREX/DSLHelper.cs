@@ -1,0 +1,9 @@
+namespace LiveEventLogListener.CALROREX
+{
+    /// <summary>
+    /// Holds no members yet; it is a placeholder for domain language helpers.
+    /// </summary>
+    class DSLHelper
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace LiveEventLogListener.Exceptions
+{
+	/// <summary>
+	/// Basis-Exceptionklasse für eigene, unter bestimmten Umständen besondere 
+	/// Behandlung benötigende Exceptions
+	/// </summary>
+	public abstract class SharepointSpyExceptionBase : ApplicationException
+	{
+		public SharepointSpyExceptionBase(string Message, Exception inner): 
+		base(Message, inner)
+		{
+			// Every construction writes the inner exception to the application log, even if the
+			// exception is never thrown.
+			Program.ApplicationLog.WriteEntry(inner);
+		}
+	}
+}

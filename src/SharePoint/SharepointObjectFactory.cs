@@ -1,0 +1,14 @@
+using Microsoft.SharePoint.Administration;
+
+namespace LiveEventLogListener.Sharepoint
+{
+    public static class SharepointObjectFactory
+    {
+        public static SPWebServiceCollection GetWebServices(SPFarm f)
+        {
+            // Returns a new collection for the given farm on each call.
+            return new SPWebServiceCollection(f);
+        }
+
+    }
+}

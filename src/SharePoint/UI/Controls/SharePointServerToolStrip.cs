@@ -1,0 +1,84 @@
+using System.Windows.Forms;
+using Microsoft.SharePoint.Administration;
+
+namespace LiveEventLogListener.SharePoint.UI.Controls
+{
+    class SharePointServerToolStrip : ToolStrip
+    {
+        public void InitForLocalFarm()
+        {
+            // Only removes existing items; nothing for the local farm is added here.
+            Items.Clear();
+        }
+
+        public void Add(SPFarm farm)
+        {
+            // The farm button has no dropdown items of its own; its servers become separate
+            // top-level buttons, not children of it.
+            ToolStripDropDownButton Button = new ToolStripDropDownButton(farm.Name);            
+            Items.Add(Button);
+            Button.Tag = farm;
+            Add(farm.Servers);
+        }
+
+        public void Add(SPServer server)
+        {
+            Add(server, null);
+        }
+
+        public void Add(SPServer server, ToolStripMenuItem button)
+        {
+            ToolStripItem Temp;
+            if (null == button)
+            {
+                // Without a parent menu item the server becomes a top-level dropdown button;
+                // otherwise it is nested under the given item.
+                Temp = new ToolStripDropDownButton(server.Name);
+                Items.Add(Temp);
+            }
+            else
+            {
+                Temp = button.DropDownItems.Add(server.Name);
+            }
+            // Item names come from server names, so two servers with the same name give items with
+            // the same name.
+            Temp.Name = "ts_DDButton_SPServer_" + server.Name;
+            Temp.Tag = server;
+            // Servers with the Invalid role are still listed but disabled.
+            Temp.Enabled = (SPServerRole.Invalid != server.Role);
+            AddCollectionsToMenuITem(Temp, server);
+        }
+
+        public void Add(SPServerCollection Servers)
+        {
+            Add(Servers, null);
+        }
+
+        public void Add(SPServerCollection Servers, ToolStripMenuItem button)
+        {
+            foreach ( SPServer server in Servers )
+            {
+                Add(server, button);
+            }
+        }
+
+        public void AddCollectionsToMenuITem(ToolStripItem menu, SPServer server)
+        {
+            ToolStripMenuItem Services = new ToolStripMenuItem("Services");
+            // The cast requires a dropdown item; both kinds created by Add(SPServer,
+            // ToolStripMenuItem) satisfy it.
+            ToolStripDropDownItem m = (ToolStripDropDownItem)menu;
+            m.DropDownItems.Add(Services);
+            foreach ( SPServiceInstance instance in server.ServiceInstances )
+            {
+                AddCollectionsToMenuITem(Services, instance);
+            }
+        }
+
+        public void AddCollectionsToMenuITem(ToolStripMenuItem menu, SPServiceInstance service)
+        {
+            // Each service is shown by its management link URL rather than its name.
+            menu.DropDownItems.Add(service.ManageLink.Url);
+        }
+    }
+}

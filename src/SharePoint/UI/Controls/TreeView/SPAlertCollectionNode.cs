@@ -1,0 +1,31 @@
+using Microsoft.SharePoint;
+
+namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+{
+    class SPAlertCollectionNode : SPTreeNodeBase<SPAlertCollection>
+    {
+        public SPAlertCollectionNode(SPAlertCollection o)
+            : base(o)
+        {
+            p_Init();
+        }
+
+        private void p_Init()
+        {
+            Text = "Alerts (" + _sharepointObject.Count + ")";
+            ImageKey = "SPSALERT.GIF";
+        }
+
+        public override void ShowChildren()
+        {
+            // Clearing first keeps repeated expands from duplicating alert nodes.
+            Nodes.Clear();
+
+            foreach (SPAlert job in _sharepointObject)
+            {
+                Nodes.Add(new SPAlertNode(job));
+            }
+        }
+
+    }
+}

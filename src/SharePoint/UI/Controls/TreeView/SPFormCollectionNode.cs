@@ -1,0 +1,29 @@
+using Microsoft.SharePoint;
+using System.Windows.Forms;
+
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
+{
+  internal class SPFormCollectionNode : SPTreeNodeBase<SPFormCollection>
+  {
+    public SPFormCollectionNode(SPFormCollection jobs)
+      : base(jobs)
+    {
+      this.p_Init();
+    }
+
+    private void p_Init()
+    {
+      this.Text = "Forms (" + this._SharePointObject.Count.ToString() + ")";
+      // "forms" must match a key in the tree's image list for an icon to show.
+      this.ImageKey = "forms";
+    }
+
+    public override void ShowChildren()
+    {
+      this.Nodes.Clear();
+      // Each element is cast to a form while walking the non-generic enumerable.
+      foreach (SPForm spForm in (System.Collections.IEnumerable) this._SharePointObject)
+        this.Nodes.Add((TreeNode) new SPFormNode(spForm));
+    }
+  }
+}

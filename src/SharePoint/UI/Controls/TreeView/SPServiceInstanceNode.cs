@@ -1,0 +1,28 @@
+using Microsoft.SharePoint.Administration;
+using LiveEventLogListener.UI.Contols.TreeView.SpConfiguration;
+
+namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+{
+    class SPServiceInstanceNode : SPTreeNodeBase<SPServiceInstance>
+    {
+        public SPServiceInstanceNode(SPServiceInstance instance):base(instance)
+        {
+            p_Init();
+        }
+
+        private void p_Init()
+        {
+            Text = _sharepointObject.TypeName;
+        }
+
+        public override void ShowChildren()
+        {
+            // Rebuilds the parent service node and a node for this instance's persisted properties
+            // on every expand.
+            Nodes.Clear();
+
+            Nodes.Add(new SPServiceNode(_sharepointObject.Service));
+            Nodes.Add(new SPPersistedObjectNode(_sharepointObject));
+        }
+    }
+}

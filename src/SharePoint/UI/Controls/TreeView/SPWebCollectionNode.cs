@@ -1,0 +1,31 @@
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
+{
+    using System.Windows.Forms;
+    using Microsoft.SharePoint;
+
+    class SPWebCollectionNode : SPTreeNodeBase<SPWebCollection>
+    {
+        #region Constructor...
+        
+        public SPWebCollectionNode(SPWebCollection w)
+            : base(w)
+        {
+            // The caption shows the count taken at construction; it is not refreshed when
+            // ShowChildren runs.
+            Text = "Webs (" + w.Count.ToString() + ")";
+        }
+ 
+        #endregion
+
+        #region IInteractiveTreeNode Members
+
+        public override void ShowChildren()
+        {
+            // Clearing first stops repeated expansion from listing each web twice.
+            Nodes.Clear();
+            foreach (SPWeb web in _SharePointObject)
+                Nodes.Add(new SPWebNode(web));
+        }
+        #endregion
+    }
+}

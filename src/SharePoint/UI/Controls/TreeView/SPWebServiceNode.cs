@@ -1,0 +1,28 @@
+using Microsoft.SharePoint.Administration;
+
+namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+{
+	/// <summary>
+	/// Node for a web service; its one child groups the service's web applications.
+	/// </summary>
+	internal class SPWebServiceNode : LiveEventLogListener.Sharepoint.UI.Controls.TreeView.SPTreeNodeBase<Microsoft.SharePoint.Administration.SPWebService>
+	{
+		public SPWebServiceNode(Microsoft.SharePoint.Administration.SPWebService webService)
+			: base(webService)
+		{
+			p_Init();
+		}
+
+		private void p_Init()
+		{
+			Text = _sharepointObject.TypeName;
+		}
+
+		public override void ShowChildren()
+		{
+			// Clearing first keeps a repeated expand from stacking duplicate children.
+			Nodes.Clear();
+			Nodes.Add(new SPWebApplicationCollectionNode(_sharepointObject.WebApplications));
+		}
+	}
+}

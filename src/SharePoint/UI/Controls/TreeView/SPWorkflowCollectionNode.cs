@@ -1,0 +1,33 @@
+using System.Windows.Forms;
+using Microsoft.SharePoint.Workflow;
+using Microsoft.SharePoint;
+
+namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+{
+	class SPWorkflowCollectionNode : LiveEventLogListener.Sharepoint.UI.Controls.TreeView.SPTreeNodeBase<SPWorkflowCollection>
+	{
+
+		public SPWorkflowCollectionNode(SPWorkflowCollection jobs)
+			: base(jobs)
+		{
+			p_Init();
+		}
+
+		private void p_Init()
+		{
+			// The count is read once here, so the label can go stale.
+			Text = "Workflows (" + _sharepointObject.Count.ToString() + ")";
+			// Collection nodes use the shared "folder" image key.
+			ImageKey = "folder";
+		}
+
+		public override void ShowChildren()
+		{
+			Nodes.Clear();
+			foreach (SPWorkflow item in _sharepointObject)
+			{
+				Nodes.Add(new SPWorkflowNode(item));
+			} 
+		}
+	}
+}
