@@ -926,7 +926,7 @@ namespace LiveEventLogListener.UI
 
         private void ts_Windows_STAADMNHelper_Click(object sender, EventArgs e)
         {
-            new LiveEventLogListener.SharePoint.UI.frmSTSADMHelper().Show();
+            new LiveEventLogListener.UI.frmSTSADMHelper().Show();
         }
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
