@@ -1,5 +1,4 @@
 using System;
-using LiveEventLogListener.Listeners.Readers;
 
 namespace LiveEventLogListener.Listeners
 {

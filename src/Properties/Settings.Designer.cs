@@ -15,5 +15,16 @@ namespace LiveEventLogListener.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public global::LiveEventLogListener.Configuration.MonitoredMachineCollecton Monitored {
+            get {
+                return ((global::LiveEventLogListener.Configuration.MonitoredMachineCollecton)(this["Monitored"]));
+            }
+            set {
+                this["Monitored"] = value;
+            }
+        }
     }
 }

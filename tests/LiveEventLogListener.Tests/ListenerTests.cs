@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Xml;
+using LiveEventLogListener.Configuration;
+using LiveEventLogListener.Listeners;
+using LiveEventLogListener.Listeners.EventLog;
+using LiveEventLogListener.Listeners.Exceptions;
+using LiveEventLogListener.Listeners.ULSLog;
+using LiveEventLogListener.XML;
+using Xunit;
+
+namespace LiveEventLogListener.Tests
+{
+    /// <summary>
+    /// The listeners through the controller, with Mono's local event log (tests/run sets it up).
+    /// </summary>
+    public class ListenerTests
+    {
+        private const string Source = "ListenerTests";
+
+        private static string WriteEvent()
+        {
+            if (!System.Diagnostics.EventLog.SourceExists(Source))
+            {
+                System.Diagnostics.EventLog.CreateEventSource(Source, "Application");
+            }
+            string message = "test " + Guid.NewGuid();
+            System.Diagnostics.EventLog.WriteEntry(Source, message, EventLogEntryType.Warning);
+            return message;
+        }
+
+        private static List<EventLogEntryData> Collect(ListenerController c)
+        {
+            var heard = new List<EventLogEntryData>();
+            c.EventLogEntryWritten += e => { lock (heard) heard.Add(e); };
+            return heard;
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void AnEntryWrittenToAnEventLogReachesTheControllersConsumer()
+        {
+            WriteEvent();
+            using (var c = new ListenerController())
+            {
+                var heard = Collect(c);
+                c.AddEventLogListener("Application", ".", true);
+
+                string message = WriteEvent();
+                WaitFor(() => heard.Any(e => e.Message == message));
+
+                EventLogEntryData entry = heard.Single(e => e.Message == message);
+                Assert.Equal(Source, entry.Source);
+                Assert.Equal(EventLogEntryType.Warning, entry.EntryType);
+                Assert.Equal(1, c.EventLogEventsRaised);
+                Assert.Equal(1, c.EventLogListeners.Values.Single().Eventsreceived);
+                Assert.Equal(".", c.CurrentConfig.Single().Name);
+            }
+        }
+
+        [Fact]
+        public void DisabledAndDisposedListenersHandNothingOn()
+        {
+            WriteEvent();
+            using (var enabled = new ListenerController())
+            using (var disabled = new ListenerController())
+            using (var disposed = new ListenerController())
+            {
+                var heard = Collect(enabled);
+                var heardDisabled = Collect(disabled);
+                var heardDisposed = Collect(disposed);
+                enabled.AddEventLogListener("Application", ".", true);
+                disabled.AddEventLogListener("Application", ".", false);
+                disposed.AddEventLogListener("Application", ".", true);
+                disposed.Dispose();
+
+                string message = WriteEvent();
+                WaitFor(() => heard.Any(e => e.Message == message));
+                Thread.Sleep(1000);
+
+                Assert.Single(heard);
+                Assert.Empty(heardDisabled);
+                Assert.Empty(heardDisposed);
+                Assert.False(disposed.HasEventLogListeners);
+            }
+        }
+
+        [Fact]
+        public void AnUnknownOrRepeatedLogIsRefused()
+        {
+            WriteEvent();
+            using (var c = new ListenerController())
+            {
+                Assert.Throws<AddEVentLogListenerFailedException>(() => c.AddEventLogListener("NoSuchLog", ".", true));
+                Assert.False(c.HasEventLogListeners);
+
+                c.AddEventLogListener("Application", ".", true);
+                Assert.Throws<AddEVentLogListenerFailedException>(() => c.AddEventLogListener("Application", ".", true));
+                Assert.Single(c.EventLogListeners);
+            }
+        }
+
+        [Fact]
+        public void ASavedConfigurationIsRestoredAsListeners()
+        {
+            WriteEvent();
+            using (var saved = new ListenerController())
+            using (var loaded = new ListenerController())
+            {
+                saved.AddEventLogListener("Application", ".", true);
+
+                // Only the Application log exists in the local event log folder; the others are skipped.
+                loaded.AddMonitoring(saved.CurrentConfig);
+
+                Assert.Equal(new[] { ".\\Application" }, loaded.EventLogListeners.Keys.ToArray());
+                Assert.Equal(new[] { "." }, loaded.Machines.ToArray());
+            }
+        }
+
+        [Fact]
+        public void ALineAppendedToALogFileArrivesAsAParsedEntry()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "WEB01-20261213-1000.log");
+            File.WriteAllText(file, "Timestamp              \tProcess\tTID\tArea\tCategory\tEventID\tLevel\tMessage\tCorrelation\r\n"
+                + "12/13/2026 09:59:00.00 \tw3wp.exe (0x0A10)\t0x0B2C\tWindows SharePoint Services\tTimer\t5uuf\tMedium\told line\t\r\n");
+            try
+            {
+                using (var c = new ListenerController())
+                {
+                    var heard = new List<ULSLogEntry>();
+                    c.LogFileEntryWritten += e => { lock (heard) heard.Add(e); };
+                    c.AddLogFileListener(dir, "WEB01", true);
+
+                    File.AppendAllText(file, "not a ULS line\r\n"
+                        + "12/13/2026 10:00:01.25*\tw3wp.exe (0x0A10)\t0x0B2C\tWindows SharePoint Services\tGeneral\t8e2s\tHigh\t...continued message\t1c2d\r\n"
+                        + "12/13/2026 10:00:02.00 \tOWSTIMER.EXE");
+                    WaitFor(() => heard.Count > 0);
+                    Thread.Sleep(500);
+
+                    ULSLogEntry e = heard.Single();
+                    Assert.Equal(new DateTime(2026, 12, 13, 10, 0, 1, 250), e.Timestamp);
+                    Assert.Equal("w3wp.exe (0x0A10)", e.Process);
+                    Assert.Equal("0x0B2C", e.Thread);
+                    Assert.Equal("Windows SharePoint Services", e.Area);
+                    Assert.Equal("General", e.Category);
+                    Assert.Equal("8e2s", e.EventID);
+                    Assert.Equal("High", e.Level);
+                    Assert.Equal("...continued message", e.Message);
+                    Assert.Equal("1c2d", e.Correlation);
+                    Assert.Equal("WEB01", e.MachineName);
+                    Assert.Equal(1, c.FileLogEventsRaised);
+
+                    // The line left unfinished arrives once it is complete.
+                    File.AppendAllText(file, "\t0x0C00\tWindows SharePoint Services\tTimer\t6fa1\tVerbose\tdone\t\r\n");
+                    WaitFor(() => heard.Count > 1);
+                    Assert.Equal("done", heard.Last().Message);
+                    Assert.Equal(2, c.FileSystemListeners.Single().Eventsreceived);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AMissingFolderIsRefused()
+        {
+            using (var c = new ListenerController())
+            {
+                Assert.Throws<ListenerContollerException>(() => c.AddLogFileListener(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())));
+                Assert.False(c.HasFileSystemListeners);
+            }
+        }
+
+        [Fact]
+        public void SpooledEntriesFormOneWellFormedDocument()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                var writer = new XMLEventLogWriter(file);
+                writer.WriteStartDocument();
+                writer.WriteStartElement("entries");
+                writer.WriteEntry(new EventLogEntryData { Source = "src", Message = "a < b", EntryType = EventLogEntryType.Error });
+                writer.WriteEntry(ULSLogEntry.Parse("12/13/2026 10:00:01.25 \tp\tt\tarea\tcat\tid\tHigh\tuls message\t", "WEB01"));
+                writer.WriteEndElement();
+                writer.WriteEndDocument();
+                writer.Close();
+
+                var d = new XmlDocument();
+                d.Load(file);
+                Assert.Equal("a < b", d.SelectSingleNode("/entries/entry[@type='EventLog']/Message").InnerText);
+                Assert.Equal("Error", d.SelectSingleNode("/entries/entry[@type='EventLog']/EntryType").InnerText);
+                Assert.Equal("uls message", d.SelectSingleNode("/entries/entry[@type='ULSLog']/Message").InnerText);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
