@@ -8,13 +8,12 @@ namespace LiveEventLogListener
     static partial class Program
     {
         /// <summary>
-        /// Creates the log, the listener controller and the main window, which is handed the
-        /// controller and receives every entry the listeners hear.
+        /// Creates the listener controller and the main window (the log is created with the class),
+        /// hands the window the controller and wires every entry the listeners hear to the window.
         /// </summary>
         [STAThread]
         static void Main()
         {
-            ApplicationLog.WriteEntry("Starting");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
@@ -25,6 +24,7 @@ namespace LiveEventLogListener
             Controller.LogFileEntryWritten += ui.AddEntry;
 
             Application.Run(ui);
+            // Closing the window ends Run without the Exit menu's Quit.
             Quit(false);
         }
     }
