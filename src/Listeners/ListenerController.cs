@@ -149,13 +149,18 @@ namespace LiveEventLogListener.Listeners
 
         /// <summary>
         /// Listens to each machine as the discovery wizard does: its Application, Security
-        /// (disabled) and System logs. A listener that cannot be added is logged and skipped.
+        /// (disabled) and System logs, or the farm's ULS log folder. A listener that cannot be
+        /// added is logged and skipped.
         /// </summary>
         public void AddMonitoring(MonitoredMachineCollecton machines)
         {
             foreach (MonitoredMachine m in machines)
             {
-                if (EntryWrittenEventArgs.EntryType.EventLog == m.type)
+                if (EntryWrittenEventArgs.EntryType.LogFile == m.type)
+                {
+                    p_TryAdd(() => AddLogFileListener(ULSLogHelper.getLogLocation(), m.Name, true));
+                }
+                else
                 {
                     p_TryAdd(() => AddEventLogListener("Application", m.Name, true));
                     p_TryAdd(() => AddEventLogListener("Security", m.Name, false));
