@@ -78,6 +78,17 @@ namespace LiveEventLogListener.UI.Contols
                 directoryInfoTreeView1.SelectedDirectory = value;
             }
         }
+
+        /// <summary>
+        /// Gets the file selected in the list view, or null.
+        /// </summary>
+        public FileInfo SelectedFile
+        {
+            get
+            {
+                return fileSystemInfoListView1.SelectedFile;
+            }
+        }
         #endregion
         #region methods
         

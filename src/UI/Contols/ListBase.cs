@@ -12,7 +12,7 @@ namespace LiveEventLogListener.UI.Contols
     /// <summary>
     /// provides an abstract level of a list that can work with lengthy log information
     /// </summary>
-    public partial class ListBase : ListView
+    public partial class ListBase : System.Windows.Forms.ListView
     {
         #region  Events
 

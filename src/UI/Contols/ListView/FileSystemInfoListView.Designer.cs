@@ -33,7 +33,7 @@ namespace LiveEventLogListener.UI.Contols.ListView
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FileSystemInfoListView));
-            this.listBase1 = new LiveEventLogListener.UI.Contols.ListView.ListBase();
+            this.listBase1 = new LiveEventLogListener.UI.Contols.ListBase();
             this.ch_Name = new System.Windows.Forms.ColumnHeader();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
@@ -65,7 +65,7 @@ namespace LiveEventLogListener.UI.Contols.ListView
             this.listBase1.TabIndex = 0;
             this.listBase1.UseCompatibleStateImageBehavior = false;
             this.listBase1.View = System.Windows.Forms.View.Details;
-            this.listBase1.OnItemSelected += new LiveEventLogListener.UI.Contols.ListView.ListBase.ItemSelectedHandler(this.listBase1_OnItemSelected);
+            this.listBase1.OnItemSelected += new LiveEventLogListener.UI.Contols.ListBase.ItemSelectedHandler(this.listBase1_OnItemSelected);
             // 
             // ch_Name
             // 

@@ -110,6 +110,18 @@ namespace LiveEventLogListener.UI.Contols.ListView
         protected DirectoryInfo _Directory;
 
         /// <summary>
+        /// The file of the selected row, or null when no file row is selected.
+        /// </summary>
+        public FileInfo SelectedFile
+        {
+            get
+            {
+                FileInfoListViewItem item = listBase1.SelectedItem as FileInfoListViewItem;
+                return null == item ? null : item.File;
+            }
+        }
+
+        /// <summary>
         /// This hides Control.Refresh rather than overriding it. A call through a Control reference
         /// runs the base method and does not reload files.
         /// </summary>

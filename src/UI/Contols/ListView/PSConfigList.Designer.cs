@@ -29,7 +29,7 @@ namespace LiveEventLogListener.UI.Contols.ListView
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.listBase1 = new LiveEventLogListener.UI.Contols.ListView.ListBase();
+			this.listBase1 = new LiveEventLogListener.UI.Contols.ListBase();
 			this.SuspendLayout();
 			// 
 			// listBase1

@@ -93,7 +93,7 @@ namespace LiveEventLogListener.UI.Contols.ListView.Log {
         /// call.
         /// </summary>
         public ListViewItem Add(DateTime time, string message) {
-            return this.listBase1.Items.Add(new SharePointSpyLogEntryListViewItem(time, message));
+            return this.listBase1.Items.Add(new SharepointSpyLogEntryListViewItem(time, message));
         }
 
     }

@@ -254,7 +254,7 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
         #endregion
 
         #region Generated Fields
-        private TreeView treeView1;
+        private System.Windows.Forms.TreeView treeView1;
         private System.ComponentModel.IContainer components = null;
         #endregion
 

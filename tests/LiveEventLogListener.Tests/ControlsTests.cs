@@ -1,0 +1,105 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using LiveEventLogListener.Listeners.EventLog;
+using LiveEventLogListener.Listeners.ULSLog;
+using LiveEventLogListener.UI.Contols;
+using LiveEventLogListener.UI.Contols.ListView.XML;
+using LiveEventLogListener.UI.Contols.TreeView;
+using Xunit;
+
+namespace LiveEventLogListener.Tests
+{
+    public class ControlsTests
+    {
+        internal const string ULSLine = "12/13/2026 10:15:31.12 \tw3wp.exe (0x0F1C)\t0x0A2C\tWindows SharePoint Services\tGeneral\t8kh7\tHigh\tCannot open the site\t";
+
+        internal static ListBase ListOf(Control c)
+        {
+            return c.Controls.OfType<ListBase>().Single();
+        }
+
+        [Fact]
+        public void UnifiedListShowsBothEntryKindsAndRaisesItemSelectedWithTheEntry()
+        {
+            using (Form f = new Form())
+            {
+                UnifiedSharePointList list = new UnifiedSharePointList();
+                f.Controls.Add(list);
+                f.Show();
+                EventLogEntryData ev = new EventLogEntryData { EntryType = EventLogEntryType.Error, Message = "disk full", Source = "Disk", Category = "(0)", MachineName = "web01", UserName = "" };
+                ULSLogEntry uls = ULSLogEntry.Parse(ULSLine, "web01");
+                object selected = null;
+                list.OnItemSelected += (s, e) => selected = e.SelectedItem.Tag;
+
+                list.BeginUpdate();
+                list.Add(ev);
+                list.Add(uls);
+                list.EndUpdate();
+
+                ListBase rows = ListOf(list);
+                Assert.Equal(2, rows.Items.Count);
+                Assert.Equal(new[] { "1", "disk full", "Disk" }, new[] { rows.Items[0].Text, rows.Items[0].SubItems[4].Text, rows.Items[0].SubItems[5].Text });
+                Assert.Equal(Color.MistyRose, rows.Items[0].BackColor);
+                Assert.Equal(new[] { "2", "High", "8kh7", "Cannot open the site", "Windows SharePoint Services" }, new[] { rows.Items[1].Text, rows.Items[1].SubItems[2].Text, rows.Items[1].SubItems[3].Text, rows.Items[1].SubItems[4].Text, rows.Items[1].SubItems[5].Text });
+
+                rows.Items[1].Selected = true;
+                Assert.Same(uls, selected);
+                rows.Items[0].Selected = true;
+                Assert.Same(ev, selected);
+
+                list.Clear();
+                list.Add(ev);
+                Assert.Equal("1", rows.Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void AttributeListShowsTheNodesAttributes()
+        {
+            XmlDocument d = new XmlDocument();
+            d.LoadXml("<farm xmlns:a='urn:a'><server name='web01' a:role='wfe'/></farm>");
+            XMLAttributeList list = new XMLAttributeList();
+
+            list.Add(d.DocumentElement.FirstChild);
+
+            ListBase rows = ListOf(list);
+            Assert.Equal(new[] { "name=web01=", "a:role=wfe=urn:a" }, rows.Items.Cast<ListViewItem>().Select(i => string.Join("=", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
+
+            list.Add(d.DocumentElement.FirstChild.Attributes[0]);
+            Assert.Empty(rows.Items);
+        }
+
+        [Fact]
+        public void FolderTreeOpensAtTheDirectoryAndRaisesSelectedDirectoryChanged()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ui-tree-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "logs"));
+            try
+            {
+                using (Form f = new Form())
+                {
+                    FileSystemInfoExplorer explorer = new FileSystemInfoExplorer();
+                    f.Controls.Add(explorer);
+                    f.Show();
+                    DirectoryInfo changed = null;
+                    explorer.SelectedDirectoryChanged += (s, e) => changed = e.Directory;
+
+                    explorer.SelectedDirectory = new DirectoryInfo(Path.Combine(dir, "logs"));
+
+                    Assert.Equal(Path.Combine(dir, "logs"), changed.FullName);
+                    Assert.Equal(changed.FullName, explorer.SelectedDirectory.FullName);
+                    Assert.False(explorer.HasSelectedFile);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
