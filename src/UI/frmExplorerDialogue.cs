@@ -20,6 +20,7 @@ namespace LiveEventLogListener.UI
             this.textBox1.Dock = DockStyle.Fill;
             this.Controls.Add(this.textBox1);
             this.Text = "XML Source";
+            this.Shown += delegate { this.textBox1.Select(0, 0); };
             this.ClientSize = new Size(600, 450);
         }
 

@@ -20,6 +20,7 @@ namespace LiveEventLogListener.UI
             this.textBox1.Text = data;
             this.Controls.Add(this.textBox1);
             this.Text = "Text Editor";
+            this.Shown += delegate { this.textBox1.Select(0, 0); };
             this.ClientSize = new Size(600, 450);
         }
     }

@@ -14,6 +14,7 @@ using Xunit;
 
 namespace LiveEventLogListener.Tests
 {
+    [Collection("WinForms")]
     public class ControlsTests
     {
         internal const string ULSLine = "12/13/2026 10:15:31.12 \tw3wp.exe (0x0F1C)\t0x0A2C\tWindows SharePoint Services\tGeneral\t8kh7\tHigh\tCannot open the site\t";

@@ -39,7 +39,7 @@ namespace LiveEventLogListener.UI.Contols
         {
             foreach (string name in new string[] { "#", "Category", "Type", "Instance Id", "Message", "Source", "Time Generated", "Time Written", "User", "Machine" })
             {
-                list.Columns.Add(name, name == "Message" ? 300 : 90);
+                list.Columns.Add(name, name == "Message" ? 300 : name == "#" ? 40 : 90);
             }
         }
 

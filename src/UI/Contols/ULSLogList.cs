@@ -42,7 +42,7 @@ namespace LiveEventLogListener.UI.Contols
             this.listBase1 = new ListBase();
             foreach (string name in new string[] { "#", "Timestamp", "Process", "Thread", "Area", "Category", "Event ID", "Level", "Message", "Correlation", "Machine" })
             {
-                this.listBase1.Columns.Add(name, name == "Message" ? 300 : 90);
+                this.listBase1.Columns.Add(name, name == "Message" ? 300 : name == "#" ? 40 : 90);
             }
             this.listBase1.OnItemSelected += delegate(object sender, ListViewItemSelectedEventArgs e)
             {

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using LiveEventLogListener.Listeners.EventLog;
+using LiveEventLogListener.Listeners.ULSLog;
+using LiveEventLogListener.SharePoint.Logging.EventLogParser.UI;
+using LiveEventLogListener.UI;
+using LiveEventLogListener.UI.Contols;
+using Xunit;
+
+namespace LiveEventLogListener.Tests
+{
+    [Collection("WinForms")]
+    public class WindowsTests
+    {
+        internal static IEnumerable<T> All<T>(Control c) where T : Control
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is T)
+                    yield return (T)child;
+                foreach (T t in All<T>(child))
+                    yield return t;
+            }
+        }
+
+        private static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ui-win-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void XMLViewerFromUIFactoryDrawsTheDocumentAndShowsTheSelectedNodesAttributes()
+        {
+            using (frmXMLDocumentViewer f = UIFactory.Instance.CreateXMLViewer("<farm name='Contoso'><server name='web01' role='wfe'/></farm>"))
+            {
+                f.Show();
+                System.Windows.Forms.TreeView tree = All<System.Windows.Forms.TreeView>(f).Single();
+                tree.Nodes[0].Expand();
+                TreeNode farm = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "farm");
+                farm.Expand();
+
+                tree.SelectedNode = farm.Nodes[0];
+
+                Assert.Equal("server", farm.Nodes[0].Text);
+                Assert.Equal(new[] { "name", "role" }, All<ListBase>(f).Single().Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+        }
+
+        [Fact]
+        public void UIFactoryWindowsShowWhatTheyAreGiven()
+        {
+            XmlDocument d = new XmlDocument();
+            d.LoadXml("<farm><server/><server/></farm>");
+            object settings = new System.Drawing.Point(3, 4);
+            using (frmPropertyDialogue p = UIFactory.Instance.CreatePropertyDialogue(settings))
+            using (frmNodeList n = UIFactory.Instance.CreateXMLNodeList(d.SelectNodes("//server")))
+            using (frmExplorerDialogue x = UIFactory.Instance.CreateExplorerDialogue("<farm/>"))
+            using (frmTextEditor t = UIFactory.Instance.CreateTextEditor("some text"))
+            {
+                Assert.Same(settings, All<PropertyGrid>(p).Single().SelectedObject);
+                Assert.Equal(2, All<System.Windows.Forms.TreeView>(n).Single().Nodes[0].Nodes.Count);
+                Assert.Equal("<farm/>", All<TextBox>(x).Single().Text);
+                Assert.Equal("some text", All<TextBox>(t).Single().Text);
+            }
+        }
+
+        [Fact]
+        public void FileSystemExplorerOpensAtTheFolderOrAtTheRootWhenItIsMissing()
+        {
+            string dir = TempDir();
+            File.WriteAllText(Path.Combine(dir, "a.log"), "x");
+            try
+            {
+                using (frmFileSystemExplorer f = new frmFileSystemExplorer())
+                {
+                    f.Show(dir);
+                    Assert.Equal(dir, f.fileSystemInfoExplorer1.SelectedDirectory.FullName);
+                    Assert.Equal(new[] { "a.log" }, All<ListBase>(f).Single().Items.Cast<ListViewItem>().Select(i => i.Text));
+
+                    f.Show("c:\\");
+                    Assert.Equal(Directory.GetLogicalDrives()[0], f.fileSystemInfoExplorer1.SelectedDirectory.FullName);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void StringConverterEncodesAndDecodesAndRejectsInvalidBase64()
+        {
+            using (Base64StringUtility f = new Base64StringUtility())
+            {
+                f.Show();
+                f.tbText.Text = "hello world";
+                f.btnEncode.PerformClick();
+                Assert.Equal("aGVsbG8gd29ybGQ=", f.tbBase64.Text);
+
+                f.tbBase64.Text = "c2hhcmVwb2ludA==";
+                f.btnDecode.PerformClick();
+                Assert.Equal("sharepoint", f.tbText.Text);
+
+                f.tbBase64.Text = "not base64!";
+                f.btnDecode.PerformClick();
+                Assert.Equal("sharepoint", f.tbText.Text);
+                Assert.Equal("Not a valid Base64 string", f.lblStatus.Text);
+            }
+        }
+
+        [Fact]
+        public void AboutBoxShowsProductAndVersionFromTheAssembly()
+        {
+            using (AboutBox1 f = new AboutBox1())
+            {
+                string[] labels = All<Label>(f).Select(l => l.Text).ToArray();
+                Assert.Contains("Version " + typeof(AboutBox1).Assembly.GetName().Version, labels);
+                Assert.Equal("About " + labels[0], f.Text);
+            }
+        }
+
+        [Fact]
+        public void CodeGenCompilesTheSourceAndListsItsErrors()
+        {
+            using (frmCodeGen f = new frmCodeGen())
+            {
+                f.Show();
+                f.tbSource.Text = "public class A { public int F() { return 1; } }";
+                f.btnCompile.PerformClick();
+                Assert.Equal("Compiled", f.lblStatus.Text);
+
+                f.tbSource.Text = "public class A {\n public int F() { return x; } }";
+                f.btnCompile.PerformClick();
+                ListViewItem error = All<ListBase>(f.compilerErrorList1).Single().Items.Cast<ListViewItem>().Single();
+                Assert.Equal("2", error.Text);
+                Assert.Contains("x", error.SubItems[1].Text);
+            }
+        }
+
+        [Fact]
+        public void SourceSelectorReturnsTheCheckedEventLogs()
+        {
+            if (!EventLog.SourceExists("UiTests"))
+                EventLog.CreateEventSource("UiTests", "UiTestsLog");
+            EventLog.WriteEntry("UiTests", "an entry");
+            using (frmSourceSelectorDialogue f = new frmSourceSelectorDialogue())
+            {
+                f.Show();
+                int i = f.clbLogs.Items.Cast<EventLog>().ToList().FindIndex(l => l.Log == "UiTestsLog");
+                f.clbLogs.SetItemChecked(i, true);
+
+                Assert.Equal(new[] { "UiTestsLog" }, f.CheckedEventLogs.Select(l => l.Log));
+            }
+        }
+
+        [Fact]
+        public void ULSViewerListsTheFilesEntriesSkipsMalformedLinesAndShowsTheSelectedEntry()
+        {
+            string dir = TempDir();
+            string path = Path.Combine(dir, "web01-20261213-1015.log");
+            File.WriteAllLines(path, new[] {
+                "Timestamp              \tProcess\tTID\tArea\tCategory\tEventID\tLevel\tMessage\tCorrelation",
+                ControlsTests.ULSLine,
+                "12/13/2026 10:15 garbage without columns",
+                "12/13/2026 10:15:32.40*\tOWSTIMER.EXE (0x0B10)\t0x0C14\tWindows SharePoint Services\tTimer\t5uuf\tMonitorable\tThe timer job ran\t" });
+            try
+            {
+                using (ULSLogFileViewer f = new ULSLogFileViewer())
+                {
+                    f.Show();
+                    f.Open(path);
+                    ListBase rows = All<ListBase>(f).Single();
+                    Assert.Equal(2, rows.Items.Count);
+
+                    rows.Items[1].Selected = true;
+
+                    Assert.Equal("The timer job ran", ((ULSLogEntry)f.propertyGrid1.SelectedObject).Message);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void SharePointEventLogParserListsOnlyTheSharePointSourcesEntries()
+        {
+            if (!EventLog.SourceExists("Office SharePoint Server"))
+                EventLog.CreateEventSource("Office SharePoint Server", "Application");
+            if (!EventLog.SourceExists("UiTestsOther"))
+                EventLog.CreateEventSource("UiTestsOther", "Application");
+            string message = "usage log " + Guid.NewGuid();
+            EventLog.WriteEntry("Office SharePoint Server", message, EventLogEntryType.Error, 6398);
+            EventLog.WriteEntry("UiTestsOther", "not SharePoint " + message);
+            using (frmSharePointEventLogParser f = new frmSharePointEventLogParser())
+            {
+                f.Show();
+                List<EventLogEntryData> shown = All<ListBase>(f).Single().Items.Cast<ListViewItem>().Select(i => (EventLogEntryData)i.Tag).ToList();
+
+                Assert.Single(shown, e => e.Message.Contains(message));
+                Assert.All(shown, e => Assert.Equal("Office SharePoint Server", e.Source));
+            }
+        }
+    }
+}
