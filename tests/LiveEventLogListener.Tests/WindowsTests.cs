@@ -194,9 +194,9 @@ namespace LiveEventLogListener.Tests
         public void SharePointEventLogParserListsOnlyTheSharePointSourcesEntries()
         {
             if (!EventLog.SourceExists("Office SharePoint Server"))
-                EventLog.CreateEventSource("Office SharePoint Server", "Application");
+                EventLog.CreateEventSource("Office SharePoint Server", "UiTestsLog");
             if (!EventLog.SourceExists("UiTestsOther"))
-                EventLog.CreateEventSource("UiTestsOther", "Application");
+                EventLog.CreateEventSource("UiTestsOther", "UiTestsLog");
             string message = "usage log " + Guid.NewGuid();
             EventLog.WriteEntry("Office SharePoint Server", message, EventLogEntryType.Error, 6398);
             EventLog.WriteEntry("UiTestsOther", "not SharePoint " + message);
