@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using LiveEventLogListener.Listeners;
 using LiveEventLogListener.Listeners.EventLog;
 using LiveEventLogListener.Listeners.ULSLog;
 using LiveEventLogListener.SharePoint.Logging.EventLogParser.UI;
@@ -208,6 +209,55 @@ namespace LiveEventLogListener.Tests
                 Assert.Single(shown, e => e.Message.Contains(message));
                 Assert.All(shown, e => Assert.Equal("Office SharePoint Server", e.Source));
             }
+        }
+
+        [Fact]
+        public void ActiveListenersShowsTheListenersAndOpensAgainAfterClosing()
+        {
+            if (!EventLog.SourceExists("UiTests"))
+                EventLog.CreateEventSource("UiTests", "UiTestsLog");
+            string dir = TempDir();
+            using (ListenerController c = new ListenerController())
+            using (ActiveListeners f = new ActiveListeners())
+            {
+                c.AddEventLogListener("UiTestsLog", ".", true);
+                c.AddLogFileListener(dir);
+                f.EventLogItems = c.EventLogListeners;
+                f.FileSystemItems = c.FileSystemListeners;
+                f.Show();
+                f.Close();
+                f.Show();
+
+                Assert.Equal(new[] { "UiTestsLog", dir }, All<ListBase>(f).Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
+                Assert.True(f.Visible);
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void DirectoryWatcherWatchesTheFolderOnOK()
+        {
+            string dir = TempDir();
+            var controller = typeof(Program).GetProperty("Controller");
+            using (ListenerController c = new ListenerController())
+            using (frmLogFileDirectoryManager f = new frmLogFileDirectoryManager())
+            {
+                controller.SetValue(null, c);
+                try
+                {
+                    f.Show();
+                    f.tbPath.Text = dir;
+                    f.btnOK.PerformClick();
+
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                    Assert.Equal(dir, c.FileSystemListeners.Single().Path);
+                }
+                finally
+                {
+                    controller.SetValue(null, null);
+                }
+            }
+            Directory.Delete(dir, true);
         }
     }
 }
