@@ -2,7 +2,7 @@ using System;
 
 using LiveEventLogListener.Exceptions;
 
-namespace LiveEventLogListener.Sharepoint.STSADMN.Exceptions
+namespace LiveEventLogListener.SharePoint.STSADM.Exceptions
 {
     /// <summary>
     /// Keeps the inner exception's message and the exception itself as its inner exception.
