@@ -15,5 +15,14 @@ namespace LiveEventLogListener.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("c:\\Program Files\\Common Files\\Microsoft Shared\\web server extensions\\12\\bin\\stsadm.exe")]
+        public string STSADMPath {
+            get {
+                return ((string)(this["STSADMPath"]));
+            }
+        }
     }
 }

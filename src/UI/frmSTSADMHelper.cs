@@ -33,6 +33,8 @@ namespace LiveEventLogListener.UI
                 panel.Controls.Add(tbValue);
                
                 Controls.Add(panel);
+                // A plain Control has no size of its own; without one the argument never shows.
+                Size = panel.PreferredSize;
                 Refresh();
                 panel.Refresh();
                 panel.Dock = DockStyle.Top;
@@ -108,7 +110,7 @@ namespace LiveEventLogListener.UI
             {
                 try
                 {
-                    cmd.ExecuteProcess(false);
+                    cmd.ExecuteProcess(true);
                     tbHelpDetails.Text = cmd.Result.Output;
                 }
                 catch (Exception ex)

@@ -48,7 +48,7 @@ namespace LiveEventLogListener.SharePoint.STSADM
 
         private readonly ExecuteProcessReturnArgs _returnValue = new ExecuteProcessReturnArgs();
 
-        private static readonly string _pathToSDSAdMN = @"c:\Program Files\Common Files\Microsoft Shared\web server extensions\12\bin\stsadm.exe";
+        private static readonly string _pathToSDSAdMN = Properties.Settings.Default.STSADMPath;
 
         public STSADMCommandRunner(string processName, string arguments, bool visible)
         {
