@@ -325,7 +325,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
             {
                 LiveEventLogListener.UI.frmWQLQuery frmWQLQuery = new LiveEventLogListener.UI.frmWQLQuery();
                 frmWQLQuery.MdiParent = parent;
-                frmWQLQuery.ShowQueryResults(wmiMachine.GetNetworkConnections(), wmiMachine.Name + " Network Connections");
+                frmWQLQuery.ShowQueryResults(wmiMachine.GetInstalledSoftware(), wmiMachine.Name + " Installed Software");
             }
         }
 
