@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using LiveEventLogListener.Plugins.Core;
-using LiveEventLogListener.Plugins.CESConnector;
 
 using LiveEventLogListener.Properties;
 using Microsoft.SharePoint.Administration;
@@ -84,6 +83,10 @@ namespace LiveEventLogListener.Plugins.Examples
         /// </summary>
         public bool canInvoke(PluginContext context)
         {
+            if (null == context.SharePointObject)
+            {
+                return false;
+            }
             if (context.SharePointObject.GetType() == typeof(Microsoft.SharePoint.Administration.SPSolution))
             {
                 return true;

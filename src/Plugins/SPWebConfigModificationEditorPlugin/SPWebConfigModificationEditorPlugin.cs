@@ -124,7 +124,7 @@ namespace LiveEventLogListener.Plugins.SPWebConfigModificationEditorPlugin
         /// </summary>
         public bool canInvoke(PluginContext context)
         {
-            if (context.SharePointObject.GetType() == typeof(SPWebConfigModification))
+            if (null != context.SharePointObject && context.SharePointObject.GetType() == typeof(SPWebConfigModification))
             {
                 return true;
             }
