@@ -1,6 +1,6 @@
 using Microsoft.SharePoint.Administration;
 
-namespace LiveEventLogListener.Sharepoint
+namespace LiveEventLogListener.SharePoint
 {
     public static class SharepointObjectFactory
     {

@@ -13,17 +13,20 @@ namespace LiveEventLogListener.SharePoint.XML {
     /// </summary>
     public class SharePointXMLWriter : XmlTextWriter {
 
+        private readonly TextWriter _writer;
+
         /// <summary>
-        /// Chains to the XmlTextWriter(TextWriter) overload, with null as the writer.
+        /// Writes to a StringWriter of its own; ToString returns what was written.
         /// </summary>
         public SharePointXMLWriter()
-            : base(null) {
+            : this(new StringWriter()) {
         }
 
         /// <summary>
         /// All output goes to w. Closing this writer also closes w, as XmlTextWriter does.
         /// </summary>
         public SharePointXMLWriter(TextWriter w) : base(w) {
+            _writer = w;
         }
 
         #region Constructor Methods - SPApplicationPool
@@ -172,13 +175,12 @@ namespace LiveEventLogListener.SharePoint.XML {
         #endregion
 
         /// <summary>
-        /// Flush comes first so that buffered output reaches the underlying writer. Being private
-        /// and new, this hides the inherited ToString only for calls made inside this class.
-        /// Callers outside still get the inherited version.
+        /// Flush comes first so that buffered output reaches the underlying writer, whose text
+        /// is returned.
         /// </summary>
-        private new String ToString() {
+        public override String ToString() {
             Flush();
-            return base.ToString();
+            return _writer.ToString();
         }
     }
 }

@@ -1,6 +1,6 @@
 using Microsoft.SharePoint;
 
-namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     class SPAlertCollectionNode : SPTreeNodeBase<SPAlertCollection>
     {

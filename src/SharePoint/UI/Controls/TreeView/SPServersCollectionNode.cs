@@ -1,6 +1,6 @@
 using Microsoft.SharePoint.Administration;
 
-namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     class SPServersCollectionNode : SPTreeNodeBase<SPServerCollection>
     

@@ -1,7 +1,6 @@
 using Microsoft.SharePoint.Administration;
-using LiveEventLogListener.UI.Contols.TreeView.SpConfiguration;
 
-namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     class SPServiceInstanceNode : SPTreeNodeBase<SPServiceInstance>
     {

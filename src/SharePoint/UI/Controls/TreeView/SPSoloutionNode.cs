@@ -1,6 +1,5 @@
 using LiveEventLogListener.UI.Contols.TreeView;
 using LiveEventLogListener.UI.Contols;
-using LiveEventLogListener.Utilities;
 using Microsoft.SharePoint.Administration;
 
 namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView

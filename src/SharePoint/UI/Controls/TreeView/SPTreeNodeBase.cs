@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Xml;
 using LiveEventLogListener.UI.Contols.TreeView;
 using Microsoft.SharePoint.Administration;
-using LiveEventLogListener.SharePoint.UI.Dockables;
 using LiveEventLogListener.SharePoint.UI;
 
 namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
@@ -24,6 +23,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             : base()
         {
             this._SharePointObject = o;
+            this.Name = XmlConvert.EncodeLocalName(typeof(T).Name);
             this.AddPlaceHolderNode();
         }
 
@@ -54,6 +54,16 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         }
 
         public T SharePointObject
+        {
+            get { return _SharePointObject; }
+        }
+
+        public T SharepointObject
+        {
+            get { return _SharePointObject; }
+        }
+
+        protected T _sharepointObject
         {
             get { return _SharePointObject; }
         }
@@ -121,15 +131,19 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             }
         }
         /// <summary>
-        /// Writes an element named after Name with each child's output nested inside. Every child
-        /// must implement IInteractiveTreeNode, or the foreach cast throws.
+        /// Writes an element named after Name (the wrapped object's type) with the node's text,
+        /// and each loaded child's output nested inside. Children that are no
+        /// IInteractiveTreeNode (the placeholder, plain text nodes) are left out.
         /// </summary>
         public virtual void writeTo(XmlWriter writer)
         {
             writer.WriteStartElement(Name);
-            foreach (IInteractiveTreeNode o in Nodes)
+            writer.WriteAttributeString("Text", Text);
+            foreach (TreeNode n in Nodes)
             {
-                o.writeTo(writer);
+                IInteractiveTreeNode o = n as IInteractiveTreeNode;
+                if (null != o)
+                    o.writeTo(writer);
             }
             writer.WriteEndElement();
         }

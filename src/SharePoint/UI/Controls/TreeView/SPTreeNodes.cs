@@ -8,67 +8,6 @@ using LiveEventLogListener.UI.Contols.TreeView;
 namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     /// <summary>
-    /// The item count in Text is taken once at construction, and ShowChildren does not update it.
-    /// </summary>
-    internal class SPServicesCollectionNode : SPTreeNodeBase<SPServiceCollection>
-    {
-        public SPServicesCollectionNode(SPServiceCollection services)
-            : base(services)
-        { p_Init(); }
-
-        void p_Init()
-        {
-            Text = "Services (" + _SharePointObject.Count.ToString() + ")";
-        }
-
-        public SPServiceCollection Services { get { return _SharePointObject; } }
-
-        /// <summary>
-        /// TreeView is null until the node is attached to a tree, so this must only run on a node
-        /// already added to one.
-        /// </summary>
-        public override void ShowChildren()
-        {
-            TreeView.BeginUpdate();
-            // Cleared first so that repeated expansion rebuilds the children rather than appending
-            // to them.
-            Nodes.Clear();
-            foreach (SPService service in _SharePointObject)
-            {
-                Nodes.Add(new SPServiceNode(service));
-            }
-            TreeView.EndUpdate();
-        }
-    }
-
-    internal class SPServersCollectionNode : SPTreeNodeBase<SPServerCollection>
-    {
-        public SPServersCollectionNode(SPServerCollection servers)
-            : base(servers)
-        { p_Init(); }
-
-        void p_Init()
-        {
-            Text = "Servers (" + _SharePointObject.Count.ToString() + ")";
-            ImageKey = "SERVERS.GIF";
-        }
-
-        public SPServerCollection Servers { get { return _SharePointObject; } }
-
-        public override void ShowChildren()
-        {
-            // Needs an attached node for the same reason as the services node.
-            TreeView.BeginUpdate();
-            Nodes.Clear();
-            foreach (SPServer server in _SharePointObject)
-            {
-                Nodes.Add(new SPServerNode(server));
-            }
-            TreeView.EndUpdate();
-        }
-    }
-
-    /// <summary>
     /// Same display as SPServersCollectionNode, for servers held in a generic Collection instead of
     /// an SPServerCollection.
     /// </summary>

@@ -1,11 +1,11 @@
 using Microsoft.SharePoint.Administration;
 
-namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
 	/// <summary>
 	/// Node for a web service; its one child groups the service's web applications.
 	/// </summary>
-	internal class SPWebServiceNode : LiveEventLogListener.Sharepoint.UI.Controls.TreeView.SPTreeNodeBase<Microsoft.SharePoint.Administration.SPWebService>
+	internal class SPWebServiceNode : LiveEventLogListener.SharePoint.UI.Controls.TreeView.SPTreeNodeBase<Microsoft.SharePoint.Administration.SPWebService>
 	{
 		public SPWebServiceNode(Microsoft.SharePoint.Administration.SPWebService webService)
 			: base(webService)

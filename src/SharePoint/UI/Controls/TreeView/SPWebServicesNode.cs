@@ -1,7 +1,7 @@
 using Microsoft.SharePoint.Administration;
-using LiveEventLogListener.Sharepoint.UI.Controls.TreeView;
+using LiveEventLogListener.SharePoint.UI.Controls.TreeView;
 
-namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     class SPWebServicesNode : SPTreeNodeBase<Microsoft.SharePoint.Administration.SPWebServiceCollection>
     {

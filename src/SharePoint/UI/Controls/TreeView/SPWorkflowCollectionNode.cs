@@ -2,9 +2,9 @@ using System.Windows.Forms;
 using Microsoft.SharePoint.Workflow;
 using Microsoft.SharePoint;
 
-namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
-	class SPWorkflowCollectionNode : LiveEventLogListener.Sharepoint.UI.Controls.TreeView.SPTreeNodeBase<SPWorkflowCollection>
+	class SPWorkflowCollectionNode : LiveEventLogListener.SharePoint.UI.Controls.TreeView.SPTreeNodeBase<SPWorkflowCollection>
 	{
 
 		public SPWorkflowCollectionNode(SPWorkflowCollection jobs)

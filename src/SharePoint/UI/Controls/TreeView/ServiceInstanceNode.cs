@@ -1,4 +1,4 @@
-namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     #region Reference
     using Microsoft.SharePoint.Administration;

@@ -303,6 +303,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             this.ts_ViewInNewWindow.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.T;
             this.ts_ViewInNewWindow.Size = new System.Drawing.Size(229, 22);
             this.ts_ViewInNewWindow.Text = "View In New Treeview";
+            this.ts_ViewInNewWindow.Click += new System.EventHandler(this.ts_ViewInNewWindow_Click);
             // 
             // tsm_Refresh
             // 
@@ -311,6 +312,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             this.tsm_Refresh.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.R;
             this.tsm_Refresh.Size = new System.Drawing.Size(229, 22);
             this.tsm_Refresh.Text = "&Refresh";
+            this.tsm_Refresh.Click += new System.EventHandler(this.tsm_Refresh_Click);
             // 
             // toolStripSeparator3
             // 
@@ -428,9 +430,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
             while (e.MoveNext())
             {
-                // Only root nodes are checked, and only an exact runtime-type match counts. "as"
-                // adds null when the node isn't an SPTreeNodeBase<T>.
-                if (typeof(T) == e.Current.GetType())
+                // Only root nodes are checked: those that wrap a T.
+                if (e.Current is SPTreeNodeBase<T>)
                 {
                     col.Add(e.Current as SPTreeNodeBase<T>);
                 }

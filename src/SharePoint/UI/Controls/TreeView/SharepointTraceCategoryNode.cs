@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 
-namespace LiveEventLogListener.Sharepoint.UI.Controls.TreeView
+namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     /// <summary>
     /// Always gets the same three fixed children and no placeholder, so there is nothing to load on
