@@ -173,12 +173,14 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
             this.allToolStripMenuItem.Name = "allToolStripMenuItem";
             this.allToolStripMenuItem.Size = new System.Drawing.Size(110, 22);
             this.allToolStripMenuItem.Text = "&All";
+            this.allToolStripMenuItem.Click += new System.EventHandler(this.allToolStripMenuItem_Click);
             // 
             // noneToolStripMenuItem
             // 
             this.noneToolStripMenuItem.Name = "noneToolStripMenuItem";
             this.noneToolStripMenuItem.Size = new System.Drawing.Size(110, 22);
             this.noneToolStripMenuItem.Text = "&None";
+            this.noneToolStripMenuItem.Click += new System.EventHandler(this.noneToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -190,6 +192,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
             this.invertToolStripMenuItem.Name = "invertToolStripMenuItem";
             this.invertToolStripMenuItem.Size = new System.Drawing.Size(110, 22);
             this.invertToolStripMenuItem.Text = "&Invert";
+            this.invertToolStripMenuItem.Click += new System.EventHandler(this.invertToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -211,7 +214,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
             // 
             this.applicationToolStripMenuItem.Name = "applicationToolStripMenuItem";
             this.applicationToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
-            this.applicationToolStripMenuItem.Tag = "Microsoft.SharePoint.Administration.SPServerRole.WebFrontEnd";
+            this.applicationToolStripMenuItem.Tag = Microsoft.SharePoint.Administration.SPServerRole.Application;
             this.applicationToolStripMenuItem.Text = "&Application";
             this.applicationToolStripMenuItem.Click += new System.EventHandler(this.SelectByRole_ToolStripMenuItem_Click);
             // 
@@ -219,22 +222,25 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
             // 
             this.invalidToolStripMenuItem.Name = "invalidToolStripMenuItem";
             this.invalidToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
-            this.invalidToolStripMenuItem.Tag = "Microsoft.SharePoint.Administration.SPServerRole.WebFrontEnd";
+            this.invalidToolStripMenuItem.Tag = Microsoft.SharePoint.Administration.SPServerRole.Invalid;
             this.invalidToolStripMenuItem.Text = "&Invalid";
+            this.invalidToolStripMenuItem.Click += new System.EventHandler(this.SelectByRole_ToolStripMenuItem_Click);
             // 
             // singleServerToolStripMenuItem
             // 
             this.singleServerToolStripMenuItem.Name = "singleServerToolStripMenuItem";
             this.singleServerToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
-            this.singleServerToolStripMenuItem.Tag = "Microsoft.SharePoint.Administration.SPServerRole.WebFrontEnd";
+            this.singleServerToolStripMenuItem.Tag = Microsoft.SharePoint.Administration.SPServerRole.SingleServer;
             this.singleServerToolStripMenuItem.Text = "&Single Server";
+            this.singleServerToolStripMenuItem.Click += new System.EventHandler(this.SelectByRole_ToolStripMenuItem_Click);
             // 
             // webFrontEndToolStripMenuItem
             // 
             this.webFrontEndToolStripMenuItem.Name = "webFrontEndToolStripMenuItem";
             this.webFrontEndToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
-            this.webFrontEndToolStripMenuItem.Tag = "Microsoft.SharePoint.Administration.SPServerRole.WebFrontEnd";
+            this.webFrontEndToolStripMenuItem.Tag = Microsoft.SharePoint.Administration.SPServerRole.WebFrontEnd;
             this.webFrontEndToolStripMenuItem.Text = "&Web Front End";
+            this.webFrontEndToolStripMenuItem.Click += new System.EventHandler(this.SelectByRole_ToolStripMenuItem_Click);
             // 
             // toolStripSeparator3
             // 

@@ -114,9 +114,40 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
         #endregion
 
         #region Event Handling
+        /// <summary>
+        /// Checks the servers of the item's role (its Tag) and unchecks the others.
+        /// </summary>
         private void SelectByRole_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SPServerRole role=(SPServerRole)((ContextMenuStrip)sender).Tag;
+            SPServerRole role=(SPServerRole)((ToolStripItem)sender).Tag;
+            foreach (SharePointServerListViewItem item in this.listView1.Items)
+            {
+                item.Checked = (role == item.Server.Role);
+            }
+        }
+
+        private void allToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in this.listView1.Items)
+            {
+                item.Checked = true;
+            }
+        }
+
+        private void noneToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in this.listView1.Items)
+            {
+                item.Checked = false;
+            }
+        }
+
+        private void invertToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in this.listView1.Items)
+            {
+                item.Checked = !item.Checked;
+            }
         }
 
         private void networkConnectionsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -3,7 +3,7 @@ using Microsoft.SharePoint.Administration;
 
 namespace LiveEventLogListener.SharePoint.UI.Controls
 {
-    class SharePointServerToolStrip : ToolStrip
+    class SharePointServerToolStrip : System.Windows.Forms.ToolStrip
     {
         public void InitForLocalFarm()
         {

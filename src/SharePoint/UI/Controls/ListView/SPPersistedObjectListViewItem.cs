@@ -9,6 +9,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.ListView
         public SPPersistedObjectListViewItem(SPPersistedObject item)
         {
             _Item = item;
+            p_Init();
         }
 
         private void p_Init()
