@@ -37,6 +37,13 @@ namespace LiveEventLogListener.Properties {
             }
         }
 
+        internal static System.Drawing.Bitmap application_new {
+            get {
+                object obj = ResourceManager.GetObject("application_new", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap application_server_information {
             get {
                 object obj = ResourceManager.GetObject("application_server_information", resourceCulture);
@@ -198,6 +205,13 @@ namespace LiveEventLogListener.Properties {
             }
         }
 
+        internal static System.Drawing.Bitmap move_f {
+            get {
+                object obj = ResourceManager.GetObject("move_f", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap oszillograph {
             get {
                 object obj = ResourceManager.GetObject("oszillograph", resourceCulture);
@@ -237,6 +251,13 @@ namespace LiveEventLogListener.Properties {
             get {
                 object obj = ResourceManager.GetObject("Shell32_215", resourceCulture);
                 return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap scroll_view {
+            get {
+                object obj = ResourceManager.GetObject("scroll_view", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
 

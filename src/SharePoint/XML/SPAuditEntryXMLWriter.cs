@@ -5,7 +5,7 @@ namespace LiveEventLogListener.SharePoint.XML
 
     /// <summary>
     /// Writes audit entries as one SPAuditEntries element holding an SPAuditEntry element per
-    /// entry; the entry's event data is the element's text.
+    /// entry: who, when, what and where.
     /// </summary>
     public class SPAuditEntryXMLWriter
     {
@@ -18,9 +18,7 @@ namespace LiveEventLogListener.SharePoint.XML
                 writer.WriteAttributeString("UserId", entry.UserId.ToString());
                 writer.WriteAttributeString("Occurred", XmlConvert.ToString(entry.Occurred, XmlDateTimeSerializationMode.Utc));
                 writer.WriteAttributeString("Event", entry.Event.ToString());
-                writer.WriteAttributeString("ItemType", entry.ItemType.ToString());
                 writer.WriteAttributeString("DocLocation", entry.DocLocation);
-                writer.WriteString(entry.EventData);
                 writer.WriteEndElement();
             }
             writer.WriteEndElement();
