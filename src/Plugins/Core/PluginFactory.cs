@@ -25,7 +25,7 @@ namespace LiveEventLogListener.Plugins.Core
 
         /// <summary>
         /// Loads the plugins of every assembly in folder whose name matches pattern; files that
-        /// are no .NET assembly are skipped.
+        /// are no .NET assembly, or can't be loaded, are skipped, and so are types that can't.
         /// </summary>
         public static void Reload(string folder, string pattern)
         {
@@ -38,14 +38,26 @@ namespace LiveEventLogListener.Plugins.Core
                 catch (BadImageFormatException)
                 {
                 }
+                catch (FileLoadException)
+                {
+                }
             }
         }
 
         private static void Load(Assembly assembly)
         {
-            foreach (Type t in assembly.GetTypes())
+            Type[] types;
+            try
             {
-                if (typeof(IPlugin).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && null != t.GetConstructor(Type.EmptyTypes))
+                types = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                types = e.Types;
+            }
+            foreach (Type t in types)
+            {
+                if (null != t && typeof(IPlugin).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && null != t.GetConstructor(Type.EmptyTypes))
                 {
                     _plugins.Add((IPlugin)Activator.CreateInstance(t));
                 }
