@@ -13,7 +13,6 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         private void p_Init()
         {
             Text = _SharePointObject.Name;
-            ToolTipText = _SharePointObject.Description;
         }
 
         public override void ShowChildren()
