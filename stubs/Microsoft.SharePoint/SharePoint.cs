@@ -93,7 +93,7 @@ namespace Microsoft.SharePoint
         /// <summary>The member (user, group or role) of the enclosing webs with that name.</summary>
         internal XElement FindMember(string kind, string name)
         {
-            return null == name ? null : X.Ancestors("Web").SelectMany(w => w.Elements(kind)).FirstOrDefault(e => e.Str("Name") == name);
+            return null == name ? null : X.AncestorsAndSelf("Web").SelectMany(w => w.Elements(kind)).FirstOrDefault(e => e.Str("Name") == name);
         }
     }
 
