@@ -3,7 +3,7 @@ using System.DirectoryServices;
 
 namespace LiveEventLogListener.UI.Contols.DirectoryServices
 {
-	public class PropertyValueCollectionListView : ListView
+	public class PropertyValueCollectionListView : System.Windows.Forms.ListView
 	{
 		PropertyValueCollection _propertyValues;
 		public PropertyValueCollection PropertyValues
