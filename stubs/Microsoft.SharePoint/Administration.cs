@@ -115,7 +115,9 @@ namespace Microsoft.SharePoint.Administration
         public static event SPConfigurationChangeEventHandler ObjectChanged;
         public static event SPConfigurationChangeEventHandler ObjectCreated;
         public static event SPConfigurationChangeEventHandler ObjectDeleted;
+#pragma warning disable CS0067 // nothing is restored in the farm held in memory
         public static event Backup.SPRestoreCompleteEventHandler ObjectsRestored;
+#pragma warning restore CS0067
 
         internal static void RaiseChanged(SPPersistedObject o)
         {
@@ -225,11 +227,6 @@ namespace Microsoft.SharePoint.Administration
             }
         }
 
-        public SPServer Server
-        {
-            get { return FarmFile.Wrap<SPServer>(X.Up("Server")); }
-        }
-
         public string Description
         {
             get { return X.Str("Description"); }
@@ -268,7 +265,7 @@ namespace Microsoft.SharePoint.Administration
 
         public string LogLocation
         {
-            get { return X.Str("LogLocation"); }
+            get { return X.Folder("LogLocation"); }
         }
     }
 
@@ -382,15 +379,6 @@ namespace Microsoft.SharePoint.Administration
             get { return new SPRunningJobCollection(() => X.Elements("RunningJob")); }
         }
 
-        public SPApplicationPool ApplicationPool
-        {
-            get
-            {
-                string name = X.Str("ApplicationPool");
-                return FarmFile.Wrap<SPApplicationPool>(X.Parent.Elements("ApplicationPool").FirstOrDefault(e => e.Str("Name") == name));
-            }
-        }
-
         /// <summary>The modifications of the application's web.config; the same collection on each call, so removals stay.</summary>
         public Collection<SPWebConfigModification> WebConfigModifications
         {
@@ -442,16 +430,6 @@ namespace Microsoft.SharePoint.Administration
         {
             get { return X.Str("Owner"); }
         }
-
-        public string Path
-        {
-            get { return X.Str("Path"); }
-        }
-
-        public string Value
-        {
-            get { return X.Str("Value"); }
-        }
     }
 
     public class SPApplicationPool : SPPersistedObject
@@ -467,12 +445,6 @@ namespace Microsoft.SharePoint.Administration
     public class SPContentDatabase : SPPersistedObject
     {
         internal SPContentDatabase(XElement x) : base(x) { }
-
-        /// <summary>The site collections stored in this database.</summary>
-        public SPSiteCollection Sites
-        {
-            get { return new SPSiteCollection(() => X.Parent.Elements("Site").Where(s => s.Str("ContentDatabase") == Name)); }
-        }
     }
 
     public class SPContentDatabaseCollection : SPPersistedObjectCollection<SPContentDatabase>

@@ -19,25 +19,23 @@ namespace Microsoft.SharePoint.Deployment
 
     public class SPDeploymentEventArgs : EventArgs
     {
+        internal readonly int ObjectsProcessed, ObjectsTotal;
+
         internal SPDeploymentEventArgs(int objectsProcessed, int objectsTotal)
         {
             ObjectsProcessed = objectsProcessed;
             ObjectsTotal = objectsTotal;
         }
-
-        public int ObjectsProcessed { get; private set; }
-
-        public int ObjectsTotal { get; private set; }
     }
 
     public class SPDeploymentErrorEventArgs : EventArgs
     {
+        internal readonly Exception ErrorException;
+
         internal SPDeploymentErrorEventArgs(Exception exception)
         {
             ErrorException = exception;
         }
-
-        public Exception ErrorException { get; private set; }
     }
 
     public class SPExportObject
@@ -54,13 +52,9 @@ namespace Microsoft.SharePoint.Deployment
             ExcludeChildren = excludeChildren;
         }
 
-        public Guid Id { get; set; }
-
-        public SPDeploymentObjectType Type { get; set; }
-
-        public Guid ParentId { get; set; }
-
-        public bool ExcludeChildren { get; set; }
+        internal Guid Id, ParentId;
+        internal SPDeploymentObjectType Type;
+        internal bool ExcludeChildren;
     }
 
     public class SPExportObjectCollection : Collection<SPExportObject>

@@ -24,6 +24,7 @@ namespace Microsoft.SharePoint
         internal const string Variable = "SHAREPOINT_FARM_FILE";
 
         private static XElement _root;
+        private static string _folder;
         private static bool _loaded;
         private static readonly ConditionalWeakTable<XElement, object> _wrappers = new ConditionalWeakTable<XElement, object>();
 
@@ -85,6 +86,7 @@ namespace Microsoft.SharePoint
                     {
                         string path = Environment.GetEnvironmentVariable(Variable);
                         _root = string.IsNullOrEmpty(path) ? null : XDocument.Load(path).Root;
+                        _folder = string.IsNullOrEmpty(path) ? null : System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path));
                         _loaded = true;
                     }
                     return _root;
@@ -103,6 +105,13 @@ namespace Microsoft.SharePoint
         internal static T Wrap<T>(XElement x) where T : class
         {
             return (T)Wrap(x);
+        }
+
+        /// <summary>A folder named by the farm file; a relative one is taken from the farm file's folder.</summary>
+        internal static string Folder(this XElement x, string name)
+        {
+            string s = x.Str(name);
+            return null == s || null == Root ? s : System.IO.Path.Combine(_folder, s);
         }
 
         internal static string Str(this XElement x, string name)

@@ -15,7 +15,7 @@ namespace Microsoft.SharePoint.Utilities
         /// <summary>The farm's setup folder (SetupPath of the farm file) combined with the given path.</summary>
         public static string GetGenericSetupPath(string subfolder)
         {
-            return Path.Combine(FarmFile.Root.Str("SetupPath"), subfolder ?? "");
+            return Path.Combine(FarmFile.Root.Folder("SetupPath"), subfolder ?? "");
         }
     }
 

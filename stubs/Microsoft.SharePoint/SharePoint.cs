@@ -57,6 +57,8 @@ namespace Microsoft.SharePoint
 
     public enum SPRoleType { None, Guest, Reader, Contributor, WebDesigner, Administrator }
 
+    public enum SPAuditItemType { Document, ListItem, List, Folder, Web, Site }
+
     public enum SPAuditEventType { View, Update, Delete, CheckIn, CheckOut, Copy, Move, SecGroupMemberAdd, SecGroupMemberDel, SecRoleBindUpdate, Custom }
 
     /// <summary>Runs code with the rights of the application pool's account; this process has only its own rights.</summary>
@@ -93,7 +95,7 @@ namespace Microsoft.SharePoint
         /// <summary>The member (user, group or role) of the enclosing webs with that name.</summary>
         internal XElement FindMember(string kind, string name)
         {
-            return null == name ? null : X.Ancestors("Web").SelectMany(w => w.Elements(kind)).FirstOrDefault(e => e.Str("Name") == name);
+            return null == name ? null : X.AncestorsAndSelf("Web").SelectMany(w => w.Elements(kind)).FirstOrDefault(e => e.Str("Name") == name);
         }
     }
 
@@ -111,7 +113,7 @@ namespace Microsoft.SharePoint
             get { return Attr("Url") ?? "/"; }
         }
 
-        public SPWebApplication WebApplication
+        internal SPWebApplication WebApplication
         {
             get { return FarmFile.Wrap<SPWebApplication>(X.Up("WebApplication")); }
         }
@@ -250,9 +252,20 @@ namespace Microsoft.SharePoint
             get { return X.Enum("Event", SPAuditEventType.Custom); }
         }
 
+        public SPAuditItemType ItemType
+        {
+            get { return X.Enum("ItemType", SPAuditItemType.Site); }
+        }
+
         public string DocLocation
         {
             get { return Attr("DocLocation"); }
+        }
+
+        /// <summary>The event's details: the text of the AuditEntry element.</summary>
+        public string EventData
+        {
+            get { return X.Value; }
         }
     }
 
@@ -365,7 +378,7 @@ namespace Microsoft.SharePoint
         /// <summary>The users of the whole site collection.</summary>
         public SPUserCollection SiteUsers
         {
-            get { return new SPUserCollection(() => X.Up("Site").Descendants("User")); }
+            get { return new SPUserCollection(() => X.Up("Site").Descendants("User").GroupBy(u => u.Str("Name")).Select(g => g.First())); }
         }
 
         public SPGroupCollection Groups
@@ -505,6 +518,11 @@ namespace Microsoft.SharePoint
         public string Name
         {
             get { return Attr("Name"); }
+        }
+
+        public string Description
+        {
+            get { return Attr("Description"); }
         }
     }
 
