@@ -14,8 +14,7 @@ namespace LiveEventLogListener
         public static readonly ILogger ApplicationLog = new Log();
 
         /// <summary>
-        /// Creates the listener controller and the main window (the log is created with the class),
-        /// hands the window the controller and wires every entry the listeners hear to the window.
+        /// Starts the main window (the log is created with the class).
         /// </summary>
         [STAThread]
         static void Main()
@@ -23,15 +22,23 @@ namespace LiveEventLogListener
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
+            Application.Run(CreateMainWindow());
+            // Closing the window ends Run without the Exit menu's Quit.
+            Quit(false);
+        }
+
+        /// <summary>
+        /// Creates the listener controller and the main window, hands the window the controller and
+        /// wires every entry the listeners hear to the window.
+        /// </summary>
+        internal static frmControllerUI CreateMainWindow()
+        {
             Controller = new ListenerController();
             var ui = new frmControllerUI();
             ui.SetController(Controller);
             Controller.EventLogEntryWritten += ui.AddEntry;
             Controller.LogFileEntryWritten += ui.AddEntry;
-
-            Application.Run(ui);
-            // Closing the window ends Run without the Exit menu's Quit.
-            Quit(false);
+            return ui;
         }
 
         /// <summary>
