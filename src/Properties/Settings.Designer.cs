@@ -15,5 +15,25 @@ namespace LiveEventLogListener.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public global::LiveEventLogListener.Configuration.MonitoredMachineCollecton Monitored {
+            get {
+                return ((global::LiveEventLogListener.Configuration.MonitoredMachineCollecton)(this["Monitored"]));
+            }
+            set {
+                this["Monitored"] = value;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("c:\\Program Files\\Common Files\\Microsoft Shared\\web server extensions\\12\\bin\\stsadm.exe")]
+        public string STSADMPath {
+            get {
+                return ((string)(this["STSADMPath"]));
+            }
+        }
     }
 }
