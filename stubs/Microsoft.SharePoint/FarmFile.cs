@@ -25,7 +25,7 @@ namespace Microsoft.SharePoint
 
         private static XElement _root;
         private static string _folder;
-        private static bool _loaded;
+        private static string _path;
         private static readonly ConditionalWeakTable<XElement, object> _wrappers = new ConditionalWeakTable<XElement, object>();
 
         private static readonly Dictionary<string, Func<XElement, object>> _kinds = new Dictionary<string, Func<XElement, object>>
@@ -75,19 +75,24 @@ namespace Microsoft.SharePoint
             { "Link", x => new SPLink(x) },
         };
 
-        /// <summary>The farm element, or null when no farm file is set (a machine outside a farm).</summary>
+        /// <summary>
+        /// The farm element, or null when no farm file is set (a machine outside a farm). The file is read
+        /// once; it is read again only when the variable names another file.
+        /// </summary>
         internal static XElement Root
         {
             get
             {
                 lock (_kinds)
                 {
-                    if (!_loaded)
+                    string path = Environment.GetEnvironmentVariable(Variable);
+                    if (string.IsNullOrEmpty(path))
+                        path = null;
+                    if (path != _path)
                     {
-                        string path = Environment.GetEnvironmentVariable(Variable);
-                        _root = string.IsNullOrEmpty(path) ? null : XDocument.Load(path).Root;
-                        _folder = string.IsNullOrEmpty(path) ? null : System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path));
-                        _loaded = true;
+                        _root = null == path ? null : XDocument.Load(path).Root;
+                        _folder = null == path ? null : System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path));
+                        _path = path;
                     }
                     return _root;
                 }
