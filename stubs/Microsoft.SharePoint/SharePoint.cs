@@ -343,9 +343,10 @@ namespace Microsoft.SharePoint
             get { return new SPListCollection(() => X.Elements("List")); }
         }
 
+        /// <summary>The web's top folders: its own and the root folders of its lists.</summary>
         public SPFolderCollection Folders
         {
-            get { return new SPFolderCollection(X); }
+            get { return new SPFolderCollection(X, () => X.Elements("Folder").Concat(X.Elements("List").Elements("Folder"))); }
         }
 
         public SPFileCollection Files
@@ -372,7 +373,7 @@ namespace Microsoft.SharePoint
         /// <summary>The users of this web and of the webs below it.</summary>
         public SPUserCollection AllUsers
         {
-            get { return new SPUserCollection(() => X.DescendantsAndSelf("Web").SelectMany(w => w.Elements("User"))); }
+            get { return new SPUserCollection(() => X.DescendantsAndSelf("Web").SelectMany(w => w.Elements("User")).GroupBy(u => u.Str("Name")).Select(g => g.First())); }
         }
 
         /// <summary>The users of the whole site collection.</summary>
@@ -406,9 +407,10 @@ namespace Microsoft.SharePoint
             get { return AssociatedGroup("VisitorGroup"); }
         }
 
+        /// <summary>The group named by the attribute on this web or, for a web that inherits, on the nearest web above.</summary>
         private SPGroup AssociatedGroup(string attribute)
         {
-            return FarmFile.Wrap<SPGroup>(FindMember("Group", Attr(attribute)));
+            return FarmFile.Wrap<SPGroup>(FindMember("Group", X.AncestorsAndSelf("Web").Select(w => w.Str(attribute)).FirstOrDefault(n => n != null)));
         }
 
         public SPPropertyBag Properties
@@ -976,7 +978,7 @@ namespace Microsoft.SharePoint
 
         public SPFolderCollection SubFolders
         {
-            get { return new SPFolderCollection(X); }
+            get { return new SPFolderCollection(X, () => X.Elements("Folder")); }
         }
     }
 
@@ -984,7 +986,7 @@ namespace Microsoft.SharePoint
     {
         private readonly XElement _parent;
 
-        internal SPFolderCollection(XElement parent) : base(() => parent.Elements("Folder"))
+        internal SPFolderCollection(XElement parent, Func<IEnumerable<XElement>> source) : base(source)
         {
             _parent = parent;
         }
