@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Microsoft.SharePoint.Administration;
 using LiveEventLogListener.SharePoint.UI.Controls.TreeView;
@@ -31,7 +32,14 @@ namespace LiveEventLogListener.UI
                 else if (value is SPServerCollection)
                     tree.Add((SPServerCollection)value);
                 else
-                    tree.Add(value);
+                {
+                    // Any other object gets the tree's node made for its type, if there is one.
+                    Type nodeType = Array.Find(typeof(ISPTreeNode).Assembly.GetTypes(), t => typeof(TreeNode).IsAssignableFrom(t) && !t.IsAbstract && null != t.GetConstructor(new Type[] { value.GetType() }));
+                    if (null != nodeType)
+                        tree.Add((TreeNode)Activator.CreateInstance(nodeType, value));
+                    else
+                        tree.Add(value);
+                }
             }
         }
 

@@ -361,6 +361,11 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             tree.Nodes.Add(item.ToString()).Tag = item;
         }
 
+        public void Add(TreeNode node)
+        {
+            tree.Nodes.Add(node);
+        }
+
         public void Add(SPServer server)
         {
             // BeginUpdate/EndUpdate stop the tree from repainting while the node is added.
