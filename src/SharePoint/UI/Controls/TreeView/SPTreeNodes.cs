@@ -2,6 +2,7 @@ using System.DirectoryServices;
 using System.Windows.Forms;
 using Microsoft.SharePoint.Administration;
 using Microsoft.SharePoint;
+using LiveEventLogListener.UI.Contols.DirectoryServices;
 using LiveEventLogListener.UI.Contols.TreeView;
 
 namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
