@@ -406,9 +406,10 @@ namespace Microsoft.SharePoint
             get { return AssociatedGroup("VisitorGroup"); }
         }
 
+        /// <summary>A web that names no group of its own inherits its parent web's.</summary>
         private SPGroup AssociatedGroup(string attribute)
         {
-            return FarmFile.Wrap<SPGroup>(FindMember("Group", Attr(attribute)));
+            return FarmFile.Wrap<SPGroup>(FindMember("Group", X.AncestorsAndSelf("Web").Select(w => w.Str(attribute)).FirstOrDefault(n => null != n)));
         }
 
         public SPPropertyBag Properties
