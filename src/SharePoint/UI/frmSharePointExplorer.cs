@@ -34,7 +34,8 @@ namespace LiveEventLogListener.UI
                 else
                 {
                     // Any other object gets the tree's node made for its type, if there is one.
-                    Type nodeType = Array.Find(typeof(ISPTreeNode).Assembly.GetTypes(), t => typeof(TreeNode).IsAssignableFrom(t) && !t.IsAbstract && null != t.GetConstructor(new Type[] { value.GetType() }));
+                    Type nodeType = Array.Find(typeof(ISPTreeNode).Assembly.GetTypes(), t => typeof(TreeNode).IsAssignableFrom(t) && !t.IsAbstract
+                        && Array.Exists(t.GetConstructors(), c => 1 == c.GetParameters().Length && value.GetType() == c.GetParameters()[0].ParameterType));
                     if (null != nodeType)
                         tree.Add((TreeNode)Activator.CreateInstance(nodeType, value));
                     else
