@@ -258,6 +258,25 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
+        public void FindNearestParentWalksUpToTheObjectOfTheAskedType()
+        {
+            using (frmSharePointExplorer f = new frmSharePointExplorer())
+            {
+                f.SelectedObject = SPFarm.Local;
+                f.Show();
+                SPFarmTreeNode farm = (SPFarmTreeNode)Inner(Tree(f)).Nodes[0];
+                farm.Expand();
+                SPWebServiceNode webService = Open<SPWebServiceNode>(Open<SPWebServiceCollectionNode>(farm));
+                SPWebApplicationNode webApp = Open<SPWebApplicationNode>(Open<SPWebApplicationCollectionNode>(webService));
+                SPWebConfigModificationNode mod = Open<SPWebConfigModificationNode>(Open<SPWebModificationCollectionNode>(webApp));
+
+                Assert.Same(webService.SharePointObject, mod.FindNearestParent<SPWebService>());
+                Assert.Same(webApp, mod.FindNearestParent<SPWebApplicationNode>());
+                Assert.Null(mod.FindNearestParent<SPSite>());
+            }
+        }
+
+        [Fact]
         public void FindAllNodesFindsTheRootNodesWrappingTheType()
         {
             using (SharePointServerTreeView tree = new SharePointServerTreeView())
