@@ -555,6 +555,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
                 this._pluginsAddedToMenu = true;
                 this.pluginToolstrip1.Populate(PluginFactory.AvailablePlugins);
+                // Mono leaves an auto-sized strip in a tool strip panel at the width it had with no
+                // buttons, which puts them all in the overflow.
+                this.pluginToolstrip1.Size = this.pluginToolstrip1.PreferredSize;
                 this.pluginToolstrip1.Visible = true;
             }
         }
