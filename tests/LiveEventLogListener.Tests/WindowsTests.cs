@@ -73,7 +73,7 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
-        public void FileSystemExplorerOpensAtTheFolderOrAtTheRootWhenItIsMissing()
+        public void FileSystemExplorerOpensAtTheFolderOrAtTheRootWhenItIsMissingAndHasNoFileOnAMessageRow()
         {
             string dir = TempDir();
             File.WriteAllText(Path.Combine(dir, "a.log"), "x");
@@ -84,6 +84,11 @@ namespace LiveEventLogListener.Tests
                     f.Show(dir);
                     Assert.Equal(dir, f.fileSystemInfoExplorer1.SelectedDirectory.FullName);
                     Assert.Equal(new[] { "a.log" }, All<ListBase>(f).Single().Items.Cast<ListViewItem>().Select(i => i.Text));
+
+                    File.Delete(Path.Combine(dir, "a.log"));
+                    f.Show(dir);
+                    All<ListBase>(f).Single().Items[0].Selected = true;
+                    Assert.Null(f.fileSystemInfoExplorer1.SelectedFile);
 
                     f.Show("c:\\");
                     Assert.Equal(Directory.GetLogicalDrives()[0], f.fileSystemInfoExplorer1.SelectedDirectory.FullName);

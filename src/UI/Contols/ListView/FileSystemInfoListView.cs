@@ -215,6 +215,8 @@ namespace LiveEventLogListener.UI.Contols.ListView
         {
             // With no subscribers there is nothing to notify, so the item is not inspected.
             if (null == SelectedFileChanged) return;
+            // The message rows ("No Files Found ...") carry no file.
+            if (!(e.SelectedItem is FileInfoListViewItem)) return;
          
             FileInfo fileInfo = (e.SelectedItem as FileInfoListViewItem).File;
 
