@@ -60,6 +60,21 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
+        public void GroupingByAColumnAgainPutsEntriesAddedSinceIntoTheirGroup()
+        {
+            UnifiedSharePointList list = new UnifiedSharePointList();
+            ListBase rows = ListOf(list);
+            list.Add(new EventLogEntryData { EntryType = EventLogEntryType.Error, Source = "Disk" });
+            rows.AutoGroupByColumn(new ColumnClickEventArgs(2));
+
+            list.Add(new EventLogEntryData { EntryType = EventLogEntryType.Warning, Source = "Disk" });
+            rows.AutoGroupByColumn(new ColumnClickEventArgs(5));
+            rows.AutoGroupByColumn(new ColumnClickEventArgs(2));
+
+            Assert.Equal(new[] { "Error", "Warning" }, rows.Items.Cast<ListViewItem>().Select(i => i.Group.Header));
+        }
+
+        [Fact]
         public void AttributeListShowsTheNodesAttributes()
         {
             XmlDocument d = new XmlDocument();

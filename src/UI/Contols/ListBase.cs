@@ -57,7 +57,7 @@ namespace LiveEventLogListener.UI.Contols
 
         /// <summary>
         /// One groups table per column index, built on first grouping by that column and reused
-        /// afterwards, so items added later get no new group keys until the entry is removed.
+        /// afterwards; texts of items added later get their group key when they are grouped.
         /// </summary>
         private HashtableCollection groupTables = new HashtableCollection();
         protected bool _AllowAutoColumnSortingAndGrouping = true;
@@ -207,8 +207,8 @@ namespace LiveEventLogListener.UI.Contols
 
             if (isFound)
             {
-                // Reuses the cached table; an item whose text was not present when the table was
-                // built makes the indexer below throw KeyNotFoundException.
+                // Reuses the cached table; texts that were not present when it was built get their
+                // group in the loop below.
                 groupsTable = this.groupTables[column];
             }
             else
@@ -246,7 +246,12 @@ namespace LiveEventLogListener.UI.Contols
                 }
 
                 // Key must match one produced by CreateGroupsTable with the same first-letter
-                // rule, or the lookup throws.
+                // rule; a text added since the table was built gets a new group, after the others.
+                if (!groupsTable.ContainsKey(itemText))
+                {
+                    groupsTable.Add(itemText, new ListViewGroup(itemText, HorizontalAlignment.Left));
+                    this.Groups.Add(groupsTable[itemText]);
+                }
                 item.Group = groupsTable[itemText];
             }
         }
