@@ -50,9 +50,18 @@ namespace LiveEventLogListener.UI
         private void btnCompile_Click(object sender, EventArgs e)
         {
             ScriptCompiler.AvailableLanguages language = (ScriptCompiler.AvailableLanguages)Enum.Parse(typeof(ScriptCompiler.AvailableLanguages), (string)this.cbLanguage.SelectedItem);
-            CompilerResults results = ScriptCompiler.CompileScript(this.tbSource.Text, null, language);
+            CompilerResults results = null;
+            try
+            {
+                results = ScriptCompiler.CompileScript(this.tbSource.Text, null, language);
+                this.lblStatus.Text = results.Errors.HasErrors ? results.Errors.Count + " errors and warnings" : "Compiled";
+            }
+            catch (Exception ex)
+            {
+                // The language's compiler may be missing on this machine.
+                this.lblStatus.Text = ex.Message;
+            }
             this.compilerErrorList1.Refresh(results);
-            this.lblStatus.Text = results.Errors.HasErrors ? results.Errors.Count + " errors and warnings" : "Compiled";
         }
     }
 }
