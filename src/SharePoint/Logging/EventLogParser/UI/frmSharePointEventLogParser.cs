@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using LiveEventLogListener.Listeners.EventLog;
@@ -53,13 +54,21 @@ namespace LiveEventLogListener.SharePoint.Logging.EventLogParser.UI
             {
                 using (log)
                 {
-                    foreach (EventLogEntry entry in log.Entries)
+                    try
                     {
-                        if (entry.Source == EventLogConstants.SharePoint_EVENT_LOG_SOURCE)
+                        foreach (EventLogEntry entry in log.Entries)
                         {
-                            this.eventLogList1.Add(new EventLogEntryData(entry));
-                            count++;
+                            if (entry.Source == EventLogConstants.SharePoint_EVENT_LOG_SOURCE)
+                            {
+                                this.eventLogList1.Add(new EventLogEntryData(entry));
+                                count++;
+                            }
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A log this user may not read (Security) is skipped.
+                        Program.ApplicationLog.WriteEntry(ex);
                     }
                 }
             }
