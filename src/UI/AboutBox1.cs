@@ -45,6 +45,7 @@ namespace LiveEventLogListener.UI
             TextBox description = new TextBox();
             description.Multiline = true;
             description.ReadOnly = true;
+            description.TabStop = false;
             description.ScrollBars = ScrollBars.Both;
             description.Dock = DockStyle.Fill;
             description.Text = Attribute<AssemblyDescriptionAttribute>(assembly, a => a.Description);
