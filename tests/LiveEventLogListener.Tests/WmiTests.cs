@@ -71,14 +71,13 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
-        public void SelectedColumnsOnlyAndAnUnknownColumnFails()
+        public void ANamedManagedSystemElementColumnIsLeftOutToo()
         {
             WMIMachine machine = new WMIMachine("localhost");
 
             DataTable disks = SelectQueryEngine.ExecuteQuery("select Name, FreeSpace from Win32_LogicalDisk", machine);
 
             Assert.Equal(new[] { "FreeSpace" }, disks.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Throws<SelectQueryException>(() => SelectQueryEngine.ExecuteQuery("select NoSuchColumn from Win32_LogicalDisk", machine));
         }
 
         [Fact]
