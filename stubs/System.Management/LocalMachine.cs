@@ -196,6 +196,7 @@ namespace System.Management
                     Session = int.Parse(f[3], CultureInfo.InvariantCulture),
                     Terminal = int.Parse(f[4], CultureInfo.InvariantCulture),
                     Threads = int.Parse(f[17], CultureInfo.InvariantCulture),
+                    // The start is counted in clock ticks since boot, 100 a second on Linux.
                     Started = boot.AddSeconds(ulong.Parse(f[19], CultureInfo.InvariantCulture) / 100.0),
                     WorkingSet = ulong.Parse(f[21], CultureInfo.InvariantCulture) * (ulong)Environment.SystemPageSize,
                     CommandLine = (Read(dir + "/cmdline") ?? "").Replace('\0', ' ').Trim(),

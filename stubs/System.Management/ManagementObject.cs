@@ -35,11 +35,6 @@ namespace System.Management
             items.Add(data);
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();
@@ -103,7 +98,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable, IDisposable
+    public class ManagementObjectCollection : IEnumerable
     {
         private readonly List<ManagementBaseObject> items;
 
@@ -112,22 +107,13 @@ namespace System.Management
             this.items = items;
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();
         }
-
-        public void Dispose()
-        {
-        }
     }
 
-    public class ManagementObjectSearcher : IDisposable
+    public class ManagementObjectSearcher
     {
         private readonly ManagementScope scope;
         private readonly ObjectQuery query;
@@ -177,10 +163,6 @@ namespace System.Management
                 result.Add(new ManagementObject(properties));
             }
             return new ManagementObjectCollection(result);
-        }
-
-        public void Dispose()
-        {
         }
     }
 }
