@@ -11,7 +11,7 @@ using Xunit;
 
 namespace LiveEventLogListener.Tests
 {
-    [Collection("Windows Forms")]
+    [Collection("WinForms")]
     public class StsadmTests
     {
         /// <summary>Points the stsadm path setting at the stand-in built beside the tests.</summary>

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace LiveEventLogListener.Tests
 {
-    [Collection("Windows Forms")]
+    [Collection("WinForms")]
     public class WmiTests
     {
         private static T Find<T>(Control parent, string name) where T : Control
