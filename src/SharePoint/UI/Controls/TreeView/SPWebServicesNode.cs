@@ -33,5 +33,17 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         {
 
         }
+
+        /// <summary>
+        /// One node per web service of the collection.
+        /// </summary>
+        public override void ShowChildren()
+        {
+            Nodes.Clear();
+            foreach (SPWebService webService in _sharepointObject)
+            {
+                Nodes.Add(new SPWebServiceNode(webService));
+            }
+        }
     }
 }
