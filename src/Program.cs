@@ -21,6 +21,13 @@ namespace LiveEventLogListener
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As on Windows, an exception a window's handler lets through is reported and the
+            // program goes on; Mono would otherwise end the message loop.
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                ApplicationLog.WriteEntry(e.Exception);
+                MessageBox.Show(e.Exception.Message, "SharePoint Logging Spy", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
 
             Application.Run(CreateMainWindow());
             // Closing the window ends Run without the Exit menu's Quit.
