@@ -407,10 +407,10 @@ namespace Microsoft.SharePoint
             get { return AssociatedGroup("VisitorGroup"); }
         }
 
-        /// <summary>The group named by the attribute on this web or, for a web that inherits, on the nearest web above.</summary>
+        /// <summary>A web that names no group of its own inherits its parent web's.</summary>
         private SPGroup AssociatedGroup(string attribute)
         {
-            return FarmFile.Wrap<SPGroup>(FindMember("Group", X.AncestorsAndSelf("Web").Select(w => w.Str(attribute)).FirstOrDefault(n => n != null)));
+            return FarmFile.Wrap<SPGroup>(FindMember("Group", X.AncestorsAndSelf("Web").Select(w => w.Str(attribute)).FirstOrDefault(n => null != n)));
         }
 
         public SPPropertyBag Properties

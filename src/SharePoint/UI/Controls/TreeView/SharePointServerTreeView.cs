@@ -361,6 +361,11 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             tree.Nodes.Add(item.ToString()).Tag = item;
         }
 
+        public void Add(TreeNode node)
+        {
+            tree.Nodes.Add(node);
+        }
+
         public void Add(SPServer server)
         {
             // BeginUpdate/EndUpdate stop the tree from repainting while the node is added.
@@ -550,6 +555,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
                 this._pluginsAddedToMenu = true;
                 this.pluginToolstrip1.Populate(PluginFactory.AvailablePlugins);
+                // Mono leaves an auto-sized strip in a tool strip panel at the width it had with no
+                // buttons, which puts them all in the overflow.
+                this.pluginToolstrip1.Size = this.pluginToolstrip1.PreferredSize;
                 this.pluginToolstrip1.Visible = true;
             }
         }
