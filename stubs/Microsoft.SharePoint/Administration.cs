@@ -201,11 +201,6 @@ namespace Microsoft.SharePoint.Administration
         {
             get { return new SPRunningJobCollection(() => X.Elements("RunningJob")); }
         }
-
-        public SPJobDefinitionCollection JobDefinitions
-        {
-            get { return new SPJobDefinitionCollection(() => X.Elements("JobDefinition")); }
-        }
     }
 
     public class SPServiceCollection : SPPersistedObjectCollection<SPService>
@@ -313,11 +308,6 @@ namespace Microsoft.SharePoint.Administration
             get { return new SPWebApplicationCollection(() => X.Elements("WebApplication")); }
         }
 
-        public SPApplicationPoolCollection ApplicationPools
-        {
-            get { return new SPApplicationPoolCollection(() => X.Elements("ApplicationPool")); }
-        }
-
         /// <summary>
         /// Applies the web.config modifications of the service's web applications. There are no web.config
         /// files here: the modifications held in memory are what the rest of the program reads.
@@ -367,11 +357,6 @@ namespace Microsoft.SharePoint.Administration
         public SPSiteCollection Sites
         {
             get { return new SPSiteCollection(() => X.Elements("Site")); }
-        }
-
-        public SPContentDatabaseCollection ContentDatabases
-        {
-            get { return new SPContentDatabaseCollection(() => X.Elements("ContentDatabase")); }
         }
 
         public SPRunningJobCollection RunningJobs

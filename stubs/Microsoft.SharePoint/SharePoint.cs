@@ -57,8 +57,6 @@ namespace Microsoft.SharePoint
 
     public enum SPRoleType { None, Guest, Reader, Contributor, WebDesigner, Administrator }
 
-    public enum SPAuditItemType { Document, ListItem, List, Folder, Web, Site }
-
     public enum SPAuditEventType { View, Update, Delete, CheckIn, CheckOut, Copy, Move, SecGroupMemberAdd, SecGroupMemberDel, SecRoleBindUpdate, Custom }
 
     /// <summary>Runs code with the rights of the application pool's account; this process has only its own rights.</summary>
@@ -252,20 +250,9 @@ namespace Microsoft.SharePoint
             get { return X.Enum("Event", SPAuditEventType.Custom); }
         }
 
-        public SPAuditItemType ItemType
-        {
-            get { return X.Enum("ItemType", SPAuditItemType.Site); }
-        }
-
         public string DocLocation
         {
             get { return Attr("DocLocation"); }
-        }
-
-        /// <summary>The event's details: the text of the AuditEntry element.</summary>
-        public string EventData
-        {
-            get { return X.Value; }
         }
     }
 
