@@ -115,7 +115,9 @@ namespace Microsoft.SharePoint.Administration
         public static event SPConfigurationChangeEventHandler ObjectChanged;
         public static event SPConfigurationChangeEventHandler ObjectCreated;
         public static event SPConfigurationChangeEventHandler ObjectDeleted;
+#pragma warning disable CS0067 // nothing is restored in the farm held in memory
         public static event Backup.SPRestoreCompleteEventHandler ObjectsRestored;
+#pragma warning restore CS0067
 
         internal static void RaiseChanged(SPPersistedObject o)
         {
@@ -199,11 +201,6 @@ namespace Microsoft.SharePoint.Administration
         {
             get { return new SPRunningJobCollection(() => X.Elements("RunningJob")); }
         }
-
-        public SPJobDefinitionCollection JobDefinitions
-        {
-            get { return new SPJobDefinitionCollection(() => X.Elements("JobDefinition")); }
-        }
     }
 
     public class SPServiceCollection : SPPersistedObjectCollection<SPService>
@@ -223,11 +220,6 @@ namespace Microsoft.SharePoint.Administration
                 string name = X.Str("Service");
                 return Farm.Services.FirstOrDefault(s => s.Name == name);
             }
-        }
-
-        public SPServer Server
-        {
-            get { return FarmFile.Wrap<SPServer>(X.Up("Server")); }
         }
 
         public string Description
@@ -268,7 +260,7 @@ namespace Microsoft.SharePoint.Administration
 
         public string LogLocation
         {
-            get { return X.Str("LogLocation"); }
+            get { return X.Folder("LogLocation"); }
         }
     }
 
@@ -314,11 +306,6 @@ namespace Microsoft.SharePoint.Administration
         public SPWebApplicationCollection WebApplications
         {
             get { return new SPWebApplicationCollection(() => X.Elements("WebApplication")); }
-        }
-
-        public SPApplicationPoolCollection ApplicationPools
-        {
-            get { return new SPApplicationPoolCollection(() => X.Elements("ApplicationPool")); }
         }
 
         /// <summary>
@@ -372,23 +359,9 @@ namespace Microsoft.SharePoint.Administration
             get { return new SPSiteCollection(() => X.Elements("Site")); }
         }
 
-        public SPContentDatabaseCollection ContentDatabases
-        {
-            get { return new SPContentDatabaseCollection(() => X.Elements("ContentDatabase")); }
-        }
-
         public SPRunningJobCollection RunningJobs
         {
             get { return new SPRunningJobCollection(() => X.Elements("RunningJob")); }
-        }
-
-        public SPApplicationPool ApplicationPool
-        {
-            get
-            {
-                string name = X.Str("ApplicationPool");
-                return FarmFile.Wrap<SPApplicationPool>(X.Parent.Elements("ApplicationPool").FirstOrDefault(e => e.Str("Name") == name));
-            }
         }
 
         /// <summary>The modifications of the application's web.config; the same collection on each call, so removals stay.</summary>
@@ -442,16 +415,6 @@ namespace Microsoft.SharePoint.Administration
         {
             get { return X.Str("Owner"); }
         }
-
-        public string Path
-        {
-            get { return X.Str("Path"); }
-        }
-
-        public string Value
-        {
-            get { return X.Str("Value"); }
-        }
     }
 
     public class SPApplicationPool : SPPersistedObject
@@ -467,12 +430,6 @@ namespace Microsoft.SharePoint.Administration
     public class SPContentDatabase : SPPersistedObject
     {
         internal SPContentDatabase(XElement x) : base(x) { }
-
-        /// <summary>The site collections stored in this database.</summary>
-        public SPSiteCollection Sites
-        {
-            get { return new SPSiteCollection(() => X.Parent.Elements("Site").Where(s => s.Str("ContentDatabase") == Name)); }
-        }
     }
 
     public class SPContentDatabaseCollection : SPPersistedObjectCollection<SPContentDatabase>

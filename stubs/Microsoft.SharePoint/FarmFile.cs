@@ -24,7 +24,8 @@ namespace Microsoft.SharePoint
         internal const string Variable = "SHAREPOINT_FARM_FILE";
 
         private static XElement _root;
-        private static bool _loaded;
+        private static string _folder;
+        private static string _path;
         private static readonly ConditionalWeakTable<XElement, object> _wrappers = new ConditionalWeakTable<XElement, object>();
 
         private static readonly Dictionary<string, Func<XElement, object>> _kinds = new Dictionary<string, Func<XElement, object>>
@@ -74,18 +75,24 @@ namespace Microsoft.SharePoint
             { "Link", x => new SPLink(x) },
         };
 
-        /// <summary>The farm element, or null when no farm file is set (a machine outside a farm).</summary>
+        /// <summary>
+        /// The farm element, or null when no farm file is set (a machine outside a farm). The file is read
+        /// once; it is read again only when the variable names another file.
+        /// </summary>
         internal static XElement Root
         {
             get
             {
                 lock (_kinds)
                 {
-                    if (!_loaded)
+                    string path = Environment.GetEnvironmentVariable(Variable);
+                    if (string.IsNullOrEmpty(path))
+                        path = null;
+                    if (path != _path)
                     {
-                        string path = Environment.GetEnvironmentVariable(Variable);
-                        _root = string.IsNullOrEmpty(path) ? null : XDocument.Load(path).Root;
-                        _loaded = true;
+                        _root = null == path ? null : XDocument.Load(path).Root;
+                        _folder = null == path ? null : System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path));
+                        _path = path;
                     }
                     return _root;
                 }
@@ -103,6 +110,13 @@ namespace Microsoft.SharePoint
         internal static T Wrap<T>(XElement x) where T : class
         {
             return (T)Wrap(x);
+        }
+
+        /// <summary>A folder named by the farm file; a relative one is taken from the farm file's folder.</summary>
+        internal static string Folder(this XElement x, string name)
+        {
+            string s = x.Str(name);
+            return null == s || null == Root ? s : System.IO.Path.Combine(_folder, s);
         }
 
         internal static string Str(this XElement x, string name)

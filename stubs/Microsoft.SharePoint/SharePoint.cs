@@ -111,7 +111,7 @@ namespace Microsoft.SharePoint
             get { return Attr("Url") ?? "/"; }
         }
 
-        public SPWebApplication WebApplication
+        internal SPWebApplication WebApplication
         {
             get { return FarmFile.Wrap<SPWebApplication>(X.Up("WebApplication")); }
         }
@@ -330,9 +330,10 @@ namespace Microsoft.SharePoint
             get { return new SPListCollection(() => X.Elements("List")); }
         }
 
+        /// <summary>The web's top folders: its own and the root folders of its lists.</summary>
         public SPFolderCollection Folders
         {
-            get { return new SPFolderCollection(X); }
+            get { return new SPFolderCollection(X, () => X.Elements("Folder").Concat(X.Elements("List").Elements("Folder"))); }
         }
 
         public SPFileCollection Files
@@ -359,13 +360,13 @@ namespace Microsoft.SharePoint
         /// <summary>The users of this web and of the webs below it.</summary>
         public SPUserCollection AllUsers
         {
-            get { return new SPUserCollection(() => X.DescendantsAndSelf("Web").SelectMany(w => w.Elements("User"))); }
+            get { return new SPUserCollection(() => X.DescendantsAndSelf("Web").SelectMany(w => w.Elements("User")).GroupBy(u => u.Str("Name")).Select(g => g.First())); }
         }
 
         /// <summary>The users of the whole site collection.</summary>
         public SPUserCollection SiteUsers
         {
-            get { return new SPUserCollection(() => X.Up("Site").Descendants("User")); }
+            get { return new SPUserCollection(() => X.Up("Site").Descendants("User").GroupBy(u => u.Str("Name")).Select(g => g.First())); }
         }
 
         public SPGroupCollection Groups
@@ -393,9 +394,10 @@ namespace Microsoft.SharePoint
             get { return AssociatedGroup("VisitorGroup"); }
         }
 
+        /// <summary>A web that names no group of its own inherits its parent web's.</summary>
         private SPGroup AssociatedGroup(string attribute)
         {
-            return FarmFile.Wrap<SPGroup>(FindMember("Group", Attr(attribute)));
+            return FarmFile.Wrap<SPGroup>(FindMember("Group", X.AncestorsAndSelf("Web").Select(w => w.Str(attribute)).FirstOrDefault(n => null != n)));
         }
 
         public SPPropertyBag Properties
@@ -505,6 +507,11 @@ namespace Microsoft.SharePoint
         public string Name
         {
             get { return Attr("Name"); }
+        }
+
+        public string Description
+        {
+            get { return Attr("Description"); }
         }
     }
 
@@ -958,7 +965,7 @@ namespace Microsoft.SharePoint
 
         public SPFolderCollection SubFolders
         {
-            get { return new SPFolderCollection(X); }
+            get { return new SPFolderCollection(X, () => X.Elements("Folder")); }
         }
     }
 
@@ -966,7 +973,7 @@ namespace Microsoft.SharePoint
     {
         private readonly XElement _parent;
 
-        internal SPFolderCollection(XElement parent) : base(() => parent.Elements("Folder"))
+        internal SPFolderCollection(XElement parent, Func<IEnumerable<XElement>> source) : base(source)
         {
             _parent = parent;
         }

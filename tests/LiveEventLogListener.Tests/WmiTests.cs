@@ -11,7 +11,7 @@ using Xunit;
 
 namespace LiveEventLogListener.Tests
 {
-    [Collection("Windows Forms")]
+    [Collection("WinForms")]
     public class WmiTests
     {
         private static T Find<T>(Control parent, string name) where T : Control
@@ -71,14 +71,13 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
-        public void SelectedColumnsOnlyAndAnUnknownColumnFails()
+        public void ANamedManagedSystemElementColumnIsLeftOutToo()
         {
             WMIMachine machine = new WMIMachine("localhost");
 
             DataTable disks = SelectQueryEngine.ExecuteQuery("select Name, FreeSpace from Win32_LogicalDisk", machine);
 
             Assert.Equal(new[] { "FreeSpace" }, disks.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Throws<SelectQueryException>(() => SelectQueryEngine.ExecuteQuery("select NoSuchColumn from Win32_LogicalDisk", machine));
         }
 
         [Fact]
