@@ -25,7 +25,7 @@ namespace LiveEventLogListener.Tests
     /// plugin invoked through PluginFactory on the tree's context, its dialogues answered.
     /// </summary>
     [Collection("WinForms")]
-    public class PluginTests
+    public class PluginTests : IDisposable
     {
         private const string Farm =
             "<Farm Name='PluginFarm'>" +
@@ -39,14 +39,23 @@ namespace LiveEventLogListener.Tests
             "<List Title='Shared Documents'><Folder Name='Shared Documents'/></List></Web></Site>" +
             "</WebApplication></WebService></Farm>";
 
-        static PluginTests()
+        private const string FarmVariable = "SHAREPOINT_FARM_FILE";
+        private readonly string _farmBefore = Environment.GetEnvironmentVariable(FarmVariable);
+
+        /// <summary>
+        /// Each test reads a fresh copy of its farm (a new file, so the stand-in reads it again);
+        /// the farm named before is named again afterwards.
+        /// </summary>
+        public PluginTests()
         {
-            if (null == Environment.GetEnvironmentVariable("SHAREPOINT_FARM_FILE"))
-            {
-                string file = Path.Combine(TempDir(), "farm.xml");
-                File.WriteAllText(file, Farm);
-                Environment.SetEnvironmentVariable("SHAREPOINT_FARM_FILE", file);
-            }
+            string file = Path.Combine(TempDir(), "farm.xml");
+            File.WriteAllText(file, Farm);
+            Environment.SetEnvironmentVariable(FarmVariable, file);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable(FarmVariable, _farmBefore);
         }
 
         private static string TempDir()
