@@ -41,6 +41,7 @@ namespace LiveEventLogListener.Tests
 
         private const string FarmVariable = "SHAREPOINT_FARM_FILE";
         private readonly string _farmBefore = Environment.GetEnvironmentVariable(FarmVariable);
+        private readonly List<string> _dirs = new List<string>();
 
         /// <summary>
         /// Each test reads a fresh copy of its farm (a new file, so the stand-in reads it again);
@@ -56,12 +57,15 @@ namespace LiveEventLogListener.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable(FarmVariable, _farmBefore);
+            foreach (string dir in _dirs)
+                Directory.Delete(dir, true);
         }
 
-        private static string TempDir()
+        private string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "plugins-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            _dirs.Add(dir);
             return dir;
         }
 
