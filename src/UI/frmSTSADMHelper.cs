@@ -95,7 +95,8 @@ namespace LiveEventLogListener.UI
 
         private void STSADM_ProcessExeted(object sender, STSADMCommandRunner.ProcessExetedEventArgs e)
         {
-            tbHelpDetails.Text = e.Data.Output;
+            // Raised on a thread-pool thread: the text box is set on the window's own thread.
+            BeginInvoke(new MethodInvoker(delegate { tbHelpDetails.Text = e.Data.Output; }));
         }
 
         private void executeCommand()
