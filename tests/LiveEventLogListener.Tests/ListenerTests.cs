@@ -3,20 +3,25 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using LiveEventLogListener.Configuration;
 using LiveEventLogListener.Listeners;
 using LiveEventLogListener.Listeners.EventLog;
 using LiveEventLogListener.Listeners.Exceptions;
 using LiveEventLogListener.Listeners.ULSLog;
+using LiveEventLogListener.UI;
+using LiveEventLogListener.UI.Contols;
 using LiveEventLogListener.XML;
 using Xunit;
 
 namespace LiveEventLogListener.Tests
 {
     /// <summary>
-    /// The listeners through the controller, with Mono's local event log (tests/run sets it up).
+    /// The listeners through the controller and the main window, with Mono's local event log
+    /// (tests/run sets it up).
     /// </summary>
     public class ListenerTests
     {
@@ -49,24 +54,49 @@ namespace LiveEventLogListener.Tests
             }
         }
 
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
         [Fact]
-        public void AnEntryWrittenToAnEventLogReachesTheControllersConsumer()
+        public void AnEntryWrittenToAnEventLogIsListedAndSpooledAndExitClosesTheSpoolFile()
         {
             WriteEvent();
-            using (var c = new ListenerController())
+            string file = Path.GetTempFileName();
+            string message;
+            try
             {
-                var heard = Collect(c);
-                c.AddEventLogListener("Application", ".", true);
+                using (frmControllerUI ui = Program.CreateMainWindow())
+                {
+                    ui.CreateControl();
+                    // What Spool does once its save dialog is answered.
+                    var spool = new XMLEventLogWriter(file);
+                    spool.WriteStartDocument();
+                    spool.WriteStartElement("entries");
+                    typeof(frmControllerUI).GetField("_xmlEventLog", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, spool);
+                    typeof(frmControllerUI).GetField("_updateLogFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, true);
 
-                string message = WriteEvent();
-                WaitFor(() => heard.Any(e => e.Message == message));
+                    Program.Controller.AddEventLogListener("Application", ".", true);
+                    message = WriteEvent();
+                    var list = Field<ListBase>(Field<UnifiedSharePointList>(ui, "spEventList"), "listBase1");
+                    WaitFor(() => { Application.DoEvents(); return list.Items.Count > 0; });
 
-                EventLogEntryData entry = heard.Single(e => e.Message == message);
-                Assert.Equal(Source, entry.Source);
-                Assert.Equal(EventLogEntryType.Warning, entry.EntryType);
-                Assert.Equal(1, c.EventLogEventsRaised);
-                Assert.Equal(1, c.EventLogListeners.Values.Single().Eventsreceived);
-                Assert.Equal(".", c.CurrentConfig.Single().Name);
+                    Assert.Equal(message, ((EventLogEntryData)list.Items[0].Tag).Message);
+                    Assert.Equal("1", Field<ToolStripStatusLabel>(ui, "ts_Label_EventLog_Notificationsreceived").Text);
+                    Assert.Equal(1, Program.Controller.EventLogListeners.Values.Single().Eventsreceived);
+
+                    Field<ToolStripMenuItem>(ui, "exitToolStripMenuItem").PerformClick();
+                    Assert.False(Program.Controller.HasEventLogListeners);
+                }
+
+                var d = new XmlDocument();
+                d.Load(file);
+                Assert.Equal(message, d.SelectSingleNode("/entries/entry/Message").InnerText);
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 
@@ -126,6 +156,29 @@ namespace LiveEventLogListener.Tests
 
                 Assert.Equal(new[] { ".\\Application" }, loaded.EventLogListeners.Keys.ToArray());
                 Assert.Equal(new[] { "." }, loaded.Machines.ToArray());
+            }
+        }
+
+        [Fact]
+        public void LoadingTheConfigurationInTheWindowRestoresItsMachinesAsListeners()
+        {
+            WriteEvent();
+            var config = new MonitoredMachineCollecton();
+            config.Add(".", ListenerController.EntryWrittenEventArgs.EntryType.EventLog);
+            Properties.Settings.Default.Monitored = config;
+            try
+            {
+                using (frmControllerUI ui = Program.CreateMainWindow())
+                {
+                    Field<ToolStripMenuItem>(ui, "mnu_File_Configuration_Load").PerformClick();
+
+                    Assert.Equal(new[] { ".\\Application" }, Program.Controller.EventLogListeners.Keys.ToArray());
+                    Program.Quit(false);
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.Monitored = null;
             }
         }
 
