@@ -99,14 +99,19 @@ namespace LiveEventLogListener.Listeners
         }
 
         /// <summary>
-        /// Listens to a log on a machine; a log that does not exist, or one already listened to,
-        /// fails with AddEVentLogListenerFailedException.
+        /// Listens to a log on a machine; a log that does not exist fails with
+        /// AddEVentLogListenerFailedException. A log already listened to is kept as it is, since
+        /// the Event Logs dialogue keeps its checked logs between clicks.
         /// </summary>
         public void AddEventLogListener(string log, string machine, bool enabled)
         {
             EventLogListenerThread t = null;
             try
             {
+                if (_eventLogListeners.ContainsKey(machine + "\\" + log))
+                {
+                    return;
+                }
                 t = new EventLogListenerThread(log, machine, enabled, p_EventLogEntryWritten);
                 lock (_eventLogListeners.SynchRoot)
                 {

@@ -111,6 +111,9 @@ namespace LiveEventLogListener.UI
         public frmControllerUI()
         {
             InitializeComponent();
+            // Mono sizes the top panel for one row of strips, which hides the activity toolbar's
+            // second row; the panel is kept tall enough for it.
+            this.toolStripContainer1.TopToolStripPanel.MinimumSize = new Size(0, this.toolStrip_Activity.Bottom);
 
             p_InitDelegates();
         }
@@ -805,7 +808,7 @@ namespace LiveEventLogListener.UI
                 if ( null != c && c.Count > 0)
                 {
                     this._controller.AddMonitoring(c);
-                     
+                    this.updateStatusStrip();
                 }
             }
             catch (Exception ex)

@@ -64,29 +64,39 @@ namespace LiveEventLogListener.Tests
         {
             WriteEvent();
             string file = Path.GetTempFileName();
-            string message;
+            string message = null;
             try
             {
                 using (frmControllerUI ui = Program.CreateMainWindow())
                 {
-                    ui.CreateControl();
-                    // What Spool does once its save dialog is answered.
-                    var spool = new XMLEventLogWriter(file);
-                    spool.WriteStartDocument();
-                    spool.WriteStartElement("entries");
-                    typeof(frmControllerUI).GetField("_xmlEventLog", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, spool);
-                    typeof(frmControllerUI).GetField("_updateLogFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, true);
+                    string listed = null, counted = null;
+                    int received = 0;
+                    // Exit ends the message loop as it does in the program, so it runs inside one.
+                    ui.Shown += delegate
+                    {
+                        // What Spool does once its save dialog is answered.
+                        var spool = new XMLEventLogWriter(file);
+                        spool.WriteStartDocument();
+                        spool.WriteStartElement("entries");
+                        typeof(frmControllerUI).GetField("_xmlEventLog", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, spool);
+                        typeof(frmControllerUI).GetField("_updateLogFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, true);
 
-                    Program.Controller.AddEventLogListener("Application", ".", true);
-                    message = WriteEvent();
-                    var list = Field<ListBase>(Field<UnifiedSharePointList>(ui, "spEventList"), "listBase1");
-                    WaitFor(() => { Application.DoEvents(); return list.Items.Count > 0; });
+                        Program.Controller.AddEventLogListener("Application", ".", true);
+                        message = WriteEvent();
+                        var list = Field<ListBase>(Field<UnifiedSharePointList>(ui, "spEventList"), "listBase1");
+                        WaitFor(() => { Application.DoEvents(); return list.Items.Count > 0; });
 
-                    Assert.Equal(message, ((EventLogEntryData)list.Items[0].Tag).Message);
-                    Assert.Equal("1", Field<ToolStripStatusLabel>(ui, "ts_Label_EventLog_Notificationsreceived").Text);
-                    Assert.Equal(1, Program.Controller.EventLogListeners.Values.Single().Eventsreceived);
+                        listed = ((EventLogEntryData)list.Items[0].Tag).Message;
+                        counted = Field<ToolStripStatusLabel>(ui, "ts_Label_EventLog_Notificationsreceived").Text;
+                        received = Program.Controller.EventLogListeners.Values.Single().Eventsreceived;
 
-                    Field<ToolStripMenuItem>(ui, "exitToolStripMenuItem").PerformClick();
+                        Field<ToolStripMenuItem>(ui, "exitToolStripMenuItem").PerformClick();
+                    };
+                    Application.Run(ui);
+
+                    Assert.Equal(message, listed);
+                    Assert.Equal("1", counted);
+                    Assert.Equal(1, received);
                     Assert.False(Program.Controller.HasEventLogListeners);
                 }
 
@@ -128,7 +138,7 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
-        public void AnUnknownOrRepeatedLogIsRefused()
+        public void AnUnknownLogIsRefusedAndARepeatedOneKept()
         {
             WriteEvent();
             using (var c = new ListenerController())
@@ -137,8 +147,9 @@ namespace LiveEventLogListener.Tests
                 Assert.False(c.HasEventLogListeners);
 
                 c.AddEventLogListener("Application", ".", true);
-                Assert.Throws<AddEVentLogListenerFailedException>(() => c.AddEventLogListener("Application", ".", true));
-                Assert.Single(c.EventLogListeners);
+                EventLogListenerThread first = c.EventLogListeners.Values.Single();
+                c.AddEventLogListener("Application", ".", true);
+                Assert.Same(first, c.EventLogListeners.Values.Single());
             }
         }
 
