@@ -1,9 +1,6 @@
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using LiveEventLogListener.Listeners;
-using LiveEventLogListener.Listeners.Readers;
-using LiveEventLogListener.Listeners.Writers;
-using LiveEventLogListener.Localization;
 
 namespace LiveEventLogListener.UI.Contols.ToolStrips
 {
