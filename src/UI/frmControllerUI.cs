@@ -772,7 +772,9 @@ namespace LiveEventLogListener.UI
                 {
                     if ( DialogResult.OK ==m.ShowDialog  ())
                     { 
-
+                        this.updateStatusStrip();
+                        this.toggleRefreshButtonEnableState(true);
+                        this.toggleListOutput(true);
                     }
                     
 
@@ -809,6 +811,8 @@ namespace LiveEventLogListener.UI
                 {
                     this._controller.AddMonitoring(c);
                     this.updateStatusStrip();
+                    this.toggleRefreshButtonEnableState(true);
+                    this.toggleListOutput(true);
                 }
             }
             catch (Exception ex)

@@ -184,6 +184,8 @@ namespace LiveEventLogListener.Tests
                     Field<ToolStripMenuItem>(ui, "mnu_File_Configuration_Load").PerformClick();
 
                     Assert.Equal(new[] { ".\\Application" }, Program.Controller.EventLogListeners.Keys.ToArray());
+                    Assert.True(Field<ToolStripButton>(ui, "tsb_EnableRefresh").Enabled);
+                    Assert.True(Field<ToolStripButton>(ui, "tsb_OutputToLogfile").Enabled);
                     Program.Quit(false);
                 }
             }
@@ -233,6 +235,40 @@ namespace LiveEventLogListener.Tests
                     WaitFor(() => heard.Count > 1);
                     Assert.Equal("done", heard.Last().Message);
                     Assert.Equal(2, c.FileSystemListeners.Single().Eventsreceived);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AFolderWatchedFromTheManualDirectoryWatcherIsCountedAndEnablesPauseAndSpool()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (frmControllerUI ui = Program.CreateMainWindow())
+                using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // Answers the modal dialog from inside its message loop.
+                    answer.Tick += delegate
+                    {
+                        foreach (frmLogFileDirectoryManager f in Application.OpenForms.OfType<frmLogFileDirectoryManager>().ToList())
+                        {
+                            answer.Stop();
+                            f.tbPath.Text = dir;
+                            f.btnOK.PerformClick();
+                        }
+                    };
+                    answer.Start();
+                    Field<ToolStripMenuItem>(ui, "manualDirectoryWatcherToolStripMenuItem").PerformClick();
+
+                    Assert.Equal("1", Field<ToolStripStatusLabel>(ui, "ts_Label_LogFiles_Monitored").Text);
+                    Assert.True(Field<ToolStripButton>(ui, "tsb_EnableRefresh").Enabled);
+                    Program.Quit(false);
                 }
             }
             finally
