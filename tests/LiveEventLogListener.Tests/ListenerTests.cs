@@ -278,6 +278,29 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
+        public void TheListsFindBoxGroupsTheMatchesAndGoesWithTheWindow()
+        {
+            ToolStripTextBox box;
+            using (frmControllerUI ui = Program.CreateMainWindow())
+            {
+                ui.Show();
+                var list = Field<ListBase>(Field<UnifiedSharePointList>(ui, "spEventList"), "listBase1");
+                ui.AddEntry(new EventLogEntryData { Message = "alpha one", Source = "s", Category = "(0)", MachineName = ".", UserName = "" });
+                ui.AddEntry(new EventLogEntryData { Message = "beta", Source = "s", Category = "(0)", MachineName = ".", UserName = "" });
+                box = Field<ToolStripTextBox>(list, "ts_tb_Regex");
+                Assert.Contains(Field<ToolStripMenuItem>(list, "findUsingRegexToolStripMenuItem"), Field<ToolStripMenuItem>(list, "find_ToolStripMenuItem").DropDownItems.Cast<ToolStripItem>());
+
+                box.Text = "alph";
+                Assert.Equal(new[] { "alpha one" }, list.Groups["Matched"].Items.Cast<ListViewItem>().Select(i => ((EventLogEntryData)i.Tag).Message).ToArray());
+                box.Text = "";
+                Assert.Empty(list.Groups);
+                Program.Quit(false);
+            }
+            // Disposed with the window, not left to Mono's finalizer, which crashes on a shown box.
+            Assert.True(box.IsDisposed);
+        }
+
+        [Fact]
         public void AMissingFolderIsRefused()
         {
             using (var c = new ListenerController())

@@ -7,6 +7,21 @@ namespace LiveEventLogListener.UI.Contols
         /// </summary>
         private System.ComponentModel.IContainer components;
 
+        /// <summary> 
+        /// Clean up any resources being used. The Find Using Regex box is disposed with the list:
+        /// Mono's menus do not dispose the items of their drop-downs, and the finalizer of a box
+        /// that has been shown crashes the program at exit.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+                this.ts_tb_Regex.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Component Designer generated code
 
         /// <summary> 
@@ -78,6 +93,8 @@ namespace LiveEventLogListener.UI.Contols
             // 
             // find_ToolStripMenuItem
             // 
+            this.find_ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.findUsingRegexToolStripMenuItem});
             this.find_ToolStripMenuItem.Image = global::LiveEventLogListener.Properties.Resources.browse;
             this.find_ToolStripMenuItem.Name = "find_ToolStripMenuItem";
             this.find_ToolStripMenuItem.Size = new System.Drawing.Size(162, 22);
@@ -137,6 +154,7 @@ namespace LiveEventLogListener.UI.Contols
             // 
             this.ts_tb_Regex.Name = "ts_tb_Regex";
             this.ts_tb_Regex.Size = new System.Drawing.Size(100, 21);
+            this.ts_tb_Regex.TextChanged += new System.EventHandler(this.ts_tb_Regex_TextChanged);
             // 
             // findUsingXpathToolStripMenuItem
             // 

@@ -449,6 +449,15 @@ namespace LiveEventLogListener.UI.Contols
 
         }
 
+        /// <summary>
+        /// The context menu's Find Using Regex box searches the list as its pattern is typed; an
+        /// empty box ends the search. (Mono's menus keep Enter from the box.)
+        /// </summary>
+        private void ts_tb_Regex_TextChanged(object sender, EventArgs e)
+        {
+            this.findByRegex(this.ts_tb_Regex.Text);
+        }
+
         protected readonly List<ListViewItem> _foundItems = new List<ListViewItem>();
         protected readonly List<ListViewItem> _NotfoundItems = new List<ListViewItem>();
 
