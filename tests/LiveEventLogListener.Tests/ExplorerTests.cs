@@ -277,15 +277,31 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
-        public void FindAllNodesFindsTheRootNodesWrappingTheType()
+        public void FindAllNodesFindsTheLoadedNodesWrappingTheTypeAtAnyDepth()
         {
             using (SharePointServerTreeView tree = new SharePointServerTreeView())
             {
-                foreach (SPServer s in SPFarm.Local.Servers)
-                    tree.Add(s);
+                tree.Add(SPFarm.Local);
+                TreeNode farm = Inner(tree).Nodes[0];
+                Assert.Empty(tree.FindAllNodes<SPServer>());
+                farm.Expand();
+                Open<SPServersCollectionNode>(farm);
 
                 Assert.Equal(SPFarm.Local.Servers.Select(s => s.Name), tree.FindAllNodes<SPServer>().Select(n => n.SharePointObject.Name));
             }
+        }
+
+        [Fact]
+        public void AListsRootFolderShowsANullListItemWithoutChildren()
+        {
+            SPWeb web = SPWebApplication.Lookup(new Uri("http://localhost/")).Sites.Cast<SPSite>().First().RootWeb;
+            SPFolderNode root = new SPFolderNode(web.Lists.Cast<SPList>().First().RootFolder);
+            root.ShowChildren();
+
+            SPListItemNode item = root.Nodes.OfType<SPListItemNode>().Single();
+            Assert.Equal("Null List Item", item.Text);
+            item.ShowChildren();
+            Assert.Empty(item.Nodes);
         }
     }
 }

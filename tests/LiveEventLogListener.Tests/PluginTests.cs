@@ -220,10 +220,10 @@ namespace LiveEventLogListener.Tests
         {
             using (frmSharePointExplorer f = new frmSharePointExplorer())
             {
-                foreach (SPServer server in SPFarm.Local.Servers)
-                    f.SelectedObject = server;
+                f.InitForLocalFarm();
                 f.Show();
                 SharePointServerTreeView tree = WindowsTests.All<SharePointServerTreeView>(f).Single();
+                WindowsTests.All<System.Windows.Forms.TreeView>(tree).Single().Nodes[0].Expand();
                 List<string> texts = new List<string>();
                 using (new Answers(MessageBoxOK(texts), MessageBoxOK(texts)))
                 {
@@ -343,8 +343,6 @@ namespace LiveEventLogListener.Tests
             using (Explorer(o => o is SPFarm, out tree))
             {
                 System.Windows.Forms.TreeView view = WindowsTests.All<System.Windows.Forms.TreeView>(tree).Single();
-                view.ContextMenuStrip.Show(view, 0, 0);
-                view.ContextMenuStrip.Close();
                 ToolStrip toolbar = WindowsTests.All<LiveEventLogListener.UI.Contols.ToolStrips.PluginToolstrip>(tree).Single();
                 Func<Func<object, bool>, string[]> enabled = select =>
                 {

@@ -15,7 +15,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         private void p_Init()
         {
             // A null item still gets a node labelled "Null List Item" so the tree can show it;
-            // expanding such a node reads its properties and would fail.
+            // expanding such a node shows no children.
             if (null != _SharePointObject)
             {
                 // Name is preferred; DisplayName is used only when Name is null or empty.
@@ -58,6 +58,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         public override void ShowChildren()
         {
             Nodes.Clear();
+            if (null == this._SharePointObject)
+                return;
             Nodes.Add(new HashtableNode(this._SharePointObject.Properties));
             Nodes.Add(new SPWorkflowCollectionNode(this._SharePointObject.Workflows));
             Nodes.Add(new SPListItemVersionCollectionNode(this._SharePointObject.Versions));

@@ -58,6 +58,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         public SharePointServerTreeView()
         {          
             InitializeComponent();                
+            // The plugin toolbar is filled with the menu, before the menu first opens.
+            contextMenuStrip1_Opening(contextMenuStrip1, new System.ComponentModel.CancelEventArgs());
         }
         #endregion
         #region Abstract Implementation
@@ -431,21 +433,27 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         public GenericSPTreeNodeCollection<T> FindAllNodes<T>()
         {
             GenericSPTreeNodeCollection<T> col = new GenericSPTreeNodeCollection<T>();
-            IEnumerator e = this.tree.Nodes.GetEnumerator();
+            IEnumerator e = AllNodes(this.tree.Nodes).GetEnumerator();
 
             while (e.MoveNext())
             {
-                // Only root nodes are checked: those that wrap a T.
+                // Every loaded node is checked: those that wrap a T.
                 if (e.Current is SPTreeNodeBase<T>)
                 {
                     col.Add(e.Current as SPTreeNodeBase<T>);
                 }
-                else
-                {
-                    MessageBox.Show(e.Current.GetType().FullName);
-                }
             }
             return col;
+        }
+
+        private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in AllNodes(node.Nodes))
+                    yield return child;
+            }
         }
 
         #endregion
