@@ -18,8 +18,8 @@ namespace LiveEventLogListener.Plugins
         }
 
         /// <summary>
-        /// Does nothing unless the context holds a list; the completion message shows even when the
-        /// folder dialog is cancelled.
+        /// Does nothing unless the context holds a list; the completion message shows only after an
+        /// import, not when the folder dialog is cancelled.
         /// </summary>
         public void Invoke(PluginContext context)
         {
@@ -41,9 +41,9 @@ namespace LiveEventLogListener.Plugins
                         // Imports into the list's root folder, taking every file via the "*.*"
                         // pattern and passing 4096 as the size argument.
                         SPListToNTFSPlugin.AddNTFilesToSPFolder(list.RootFolder, di, 4096, "*.*");
+                        MessageBox.Show("Import Completed", "Import", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
-                MessageBox.Show("Import Completed", "Import", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

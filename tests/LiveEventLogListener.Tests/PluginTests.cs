@@ -124,7 +124,7 @@ namespace LiveEventLogListener.Tests
         /// open modal window until it takes one. After 30 seconds every modal window is cancelled,
         /// so a window no answer takes fails the test instead of hanging it.
         /// </summary>
-        private sealed class Answers : IDisposable
+        internal sealed class Answers : IDisposable
         {
             private readonly Queue<Func<Form, bool>> _answers;
             private readonly Timer _timer = new Timer();
@@ -177,6 +177,9 @@ namespace LiveEventLogListener.Tests
             };
         }
 
+        /// <summary>
+        /// Chooses the folder, or cancels the dialogue when path is null.
+        /// </summary>
         private static Func<Form, bool> ChooseFolder(string path)
         {
             return f =>
@@ -185,16 +188,16 @@ namespace LiveEventLogListener.Tests
                 if (null == d)
                     return false;
                 d.SelectedPath = path;
-                f.DialogResult = DialogResult.OK;
+                f.DialogResult = null == path ? DialogResult.Cancel : DialogResult.OK;
                 return true;
             };
         }
 
-        private static Func<Form, bool> ChooseFile(string path)
+        internal static Func<Form, bool> ChooseFile(string path)
         {
             return f =>
             {
-                OpenFileDialog d = Dialog(f) as OpenFileDialog;
+                FileDialog d = Dialog(f) as FileDialog;
                 if (null == d)
                     return false;
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(d)).Text = path;
@@ -284,6 +287,20 @@ namespace LiveEventLogListener.Tests
                 Assert.Equal("spec.doc", specs.Files.Cast<SPFile>().Single().Name);
             }
             Assert.Equal(new[] { "Import Completed" }, texts);
+        }
+
+        [Fact]
+        public void ImportCancelledSaysNothing()
+        {
+            SharePointServerTreeView tree;
+            List<string> texts = new List<string>();
+            using (Explorer(o => o is SPList, out tree))
+            using (Answers answers = new Answers(ChooseFolder(null), MessageBoxOK(texts)))
+            {
+                Invoke(Plugin<NTFSToSPListPlugin>(), tree);
+                Assert.Equal(1, answers.Left);
+            }
+            Assert.Empty(texts);
         }
 
         [Fact]

@@ -54,6 +54,56 @@ namespace LiveEventLogListener.Tests
             }
         }
 
+        private static ToolStripItem ContentMenu(frmXMLDocumentViewer f, string text)
+        {
+            ContextMenuStrip menu = All<LiveEventLogListener.UI.Contols.ListView.XML.XMLTreeView>(f).Single().ContextMenuStrip;
+            return ((ToolStripMenuItem)menu.Items[1]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text);
+        }
+
+        [Fact]
+        public void XMLViewerWritesTheSelectedNodeWithAllItsChildren()
+        {
+            string file = Path.Combine(TempDir(), "farm.xml");
+            using (frmXMLDocumentViewer f = UIFactory.Instance.CreateXMLViewer("<farm><server name='a'/><server name='b'/></farm>"))
+            {
+                f.Show();
+                System.Windows.Forms.TreeView tree = All<System.Windows.Forms.TreeView>(f).Single();
+                tree.Nodes[0].Expand();
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "farm");
+                using (new PluginTests.Answers(PluginTests.ChooseFile(file)))
+                {
+                    ContentMenu(f, "&Write To").PerformClick();
+                }
+            }
+            XmlDocument d = new XmlDocument();
+            d.Load(file);
+            Assert.Equal(new[] { "a", "b" }, d.SelectNodes("/farm/server/@name").Cast<XmlNode>().Select(n => n.Value));
+        }
+
+        [Fact]
+        public void XMLViewerKeepsTheXMLParsedFromATextNodeWhenItIsExpanded()
+        {
+            using (frmXMLDocumentViewer f = UIFactory.Instance.CreateXMLViewer("<a><b>&lt;x&gt;&lt;y/&gt;&lt;/x&gt;</b></a>"))
+            {
+                f.Show();
+                System.Windows.Forms.TreeView tree = All<System.Windows.Forms.TreeView>(f).Single();
+                tree.Nodes[0].Expand();
+                TreeNode a = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "a");
+                a.Expand();
+                a.Nodes[0].Expand();
+                TreeNode text = a.Nodes[0].Nodes[0];
+                tree.SelectedNode = text;
+
+                ContentMenu(f, "Parse Child &Text to XML").PerformClick();
+                text.Expand();
+
+                TreeNode x = text.Nodes.Cast<TreeNode>().Single();
+                Assert.Equal("x", x.Text);
+                x.Expand();
+                Assert.Equal("y", x.Nodes.Cast<TreeNode>().Single().Text);
+            }
+        }
+
         [Fact]
         public void UIFactoryWindowsShowWhatTheyAreGiven()
         {

@@ -236,9 +236,9 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
                     using (System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(
                         saveFileDialog1.FileName))
                     {
-                        // WriteContentTo writes only the children of the selected node, not its
-                        // own tag. For <a><b/></a> with a selected, the file gets <b/>.
-                        xmlTreeView1.SelectedNode.Node.WriteContentTo(xmlWriter);
+                        // WriteTo writes the selected node with its own tag and all its
+                        // children, one root for the document.
+                        xmlTreeView1.SelectedNode.Node.WriteTo(xmlWriter);
                         xmlWriter.Close();
                     }
                 }

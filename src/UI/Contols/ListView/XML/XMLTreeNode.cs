@@ -62,6 +62,8 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML {
             try {
                 x.LoadXml(Text);
 
+                // This node's own children are built first, so expanding it keeps the parsed node.
+                AddChildNodes(false);
                 Nodes.Add(new XMLTreeNode(x.DocumentElement));
             }catch (Exception){
                 
@@ -76,8 +78,9 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML {
         /// at once, which can be slow on deep documents.
         /// </summary>
         public void AddChildNodes(Boolean recurse) {
-            // _Expanded is never set to true here, so each call clears and rebuilds the children.
+            // The children are built once; later calls keep them as they are.
             if (!this._Expanded) {
+                this._Expanded = true;
                 Nodes.Clear();
 
                 foreach (XmlNode childNode in _node.ChildNodes) {
