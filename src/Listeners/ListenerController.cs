@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using LiveEventLogListener.Configuration;
+using LiveEventLogListener.FileSystem;
 using LiveEventLogListener.Listeners.EventLog;
 using LiveEventLogListener.Listeners.Exceptions;
 using LiveEventLogListener.Listeners.ULSLog;
@@ -134,13 +135,14 @@ namespace LiveEventLogListener.Listeners
         }
 
         /// <summary>
-        /// Watches the ULS .log files of a folder; the entries carry the machine name given.
+        /// Watches the ULS .log files of a folder on the machine named (another machine's through
+        /// its administrative share); the entries carry the machine name given.
         /// </summary>
         public void AddLogFileListener(string path, string machine, bool enabled)
         {
             try
             {
-                var t = new FileSystemListenerThread(path, machine, enabled, p_LogFileEntryWritten);
+                var t = new FileSystemListenerThread(new RemoteFileSystemHelper(machine).getDirectory(path).FullName, machine, enabled, p_LogFileEntryWritten);
                 lock (_fileSystemListeners)
                 {
                     _fileSystemListeners.Add(t);

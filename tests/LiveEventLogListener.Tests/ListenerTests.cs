@@ -209,7 +209,7 @@ namespace LiveEventLogListener.Tests
                 {
                     var heard = new List<ULSLogEntry>();
                     c.LogFileEntryWritten += e => { lock (heard) heard.Add(e); };
-                    c.AddLogFileListener(dir, "WEB01", true);
+                    c.AddLogFileListener(dir, ".", true);
 
                     File.AppendAllText(file, "not a ULS line\r\n"
                         + "12/13/2026 10:00:01.25*\tw3wp.exe (0x0A10)\t0x0B2C\tWindows SharePoint Services\tGeneral\t8e2s\tHigh\t...continued message\t1c2d\r\n"
@@ -227,7 +227,7 @@ namespace LiveEventLogListener.Tests
                     Assert.Equal("High", e.Level);
                     Assert.Equal("...continued message", e.Message);
                     Assert.Equal("1c2d", e.Correlation);
-                    Assert.Equal("WEB01", e.MachineName);
+                    Assert.Equal(".", e.MachineName);
                     Assert.Equal(1, c.FileLogEventsRaised);
 
                     // The line left unfinished arrives once it is complete.
@@ -307,6 +307,29 @@ namespace LiveEventLogListener.Tests
             {
                 Assert.Throws<ListenerContollerException>(() => c.AddLogFileListener(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())));
                 Assert.False(c.HasFileSystemListeners);
+            }
+        }
+
+        [Fact]
+        public void AnotherMachinesFolderIsWatchedThroughItsShareNotHere()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (var c = new ListenerController())
+                {
+                    // WEB01's share of the folder can't be reached from here; this machine's folder is not taken instead.
+                    Assert.Throws<ListenerContollerException>(() => c.AddLogFileListener(dir, "WEB01", true));
+                    Assert.False(c.HasFileSystemListeners);
+
+                    c.AddLogFileListener(dir, ".", true);
+                    Assert.Equal(new DirectoryInfo(dir).FullName, c.FileSystemListeners.Single().Path);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
             }
         }
 
