@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using LiveEventLogListener.SharePoint.UI;
 using LiveEventLogListener.SharePoint.UI.Controls;
+using LiveEventLogListener.SharePoint.UI.Controls.ListView;
 using LiveEventLogListener.SharePoint.UI.Controls.TreeView;
 using LiveEventLogListener.UI;
 using Microsoft.SharePoint;
@@ -288,6 +290,10 @@ namespace LiveEventLogListener.Tests
                 Open<SPServersCollectionNode>(farm);
 
                 Assert.Equal(SPFarm.Local.Servers.Select(s => s.Name), tree.FindAllNodes<SPServer>().Select(n => n.SharePointObject.Name));
+
+                SPTreeNodeCollection nodes = new SPTreeNodeCollection { (SPFarmTreeNode)farm };
+                nodes.AddRange(tree.FindAllNodes<SPServer>());
+                Assert.Equal(SPFarm.Local.Servers.Select(s => s.Name), nodes.FindAll<SPServer>(null).Select(n => n.SharePointObject.Name));
             }
         }
 
@@ -302,6 +308,81 @@ namespace LiveEventLogListener.Tests
             Assert.Equal("Null List Item", item.Text);
             item.ShowChildren();
             Assert.Empty(item.Nodes);
+        }
+
+        [Fact]
+        public void APropertiesNodeShowsEachEntryOnceAndTheElementsOfACollection()
+        {
+            Hashtable table = new Hashtable();
+            table["Location"] = "Rack 1";
+            table["Empty"] = null;
+            table["Owners"] = new ArrayList { "Jane", "John" };
+            HashtableNode node = new HashtableNode(table);
+            node.ShowChildren();
+
+            Assert.Equal(new[] { "Empty = ", "Location = Rack 1", "Owners" }, node.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+            IEnumeratorNode owners = node.Nodes.OfType<IEnumeratorNode>().Single();
+            owners.ShowChildren();
+            Assert.Equal(new[] { "Jane", "John" }, owners.Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void ServerToolStripListsEachServiceByItsLinkOrItsName()
+        {
+            SPServer server = SPFarm.Local.Servers.First();
+            using (SharePointServerToolStrip strip = new SharePointServerToolStrip())
+            {
+                strip.Add(SPFarm.Local);
+
+                ToolStripDropDownItem button = (ToolStripDropDownItem)strip.Items["ts_DDButton_SPServer_" + server.Name];
+                ToolStripDropDownItem services = (ToolStripDropDownItem)button.DropDownItems[0];
+                Assert.Equal(server.ServiceInstances.Select(i => null == i.ManageLink ? i.DisplayName : i.ManageLink.Url),
+                             services.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.Contains(server.ServiceInstances, i => null == i.ManageLink);
+            }
+        }
+
+        [Fact]
+        public void ListsOfSolutionsAndPersistedObjectsOfferDeployAndShowTheirObject()
+        {
+            using (SPSoloutionList solutions = new SPSoloutionList())
+                Assert.Contains(Field<ToolStripMenuItem>(solutions, "deployNewSoloutionToolStripMenuItem"),
+                                Field<Control>(solutions, "listBase1").ContextMenuStrip.Items.Cast<ToolStripItem>());
+
+            SPServiceInstance instance = SPFarm.Local.Servers.First().ServiceInstances.First();
+            using (SPPersistedObjectListView view = new SPPersistedObjectListView())
+            {
+                view.Add(instance);
+                ListViewItem row = Field<System.Windows.Forms.ListView>(view, "listBase1").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(instance.DisplayName, row.Text);
+                Assert.Same(instance, row.Tag);
+            }
+        }
+
+        [Fact]
+        public void ServerListInstalledSoftwareOpensTheInstalledSoftwareOfEachSelectedServer()
+        {
+            using (Form host = new Form())
+            {
+                SharePointServerListView list = new SharePointServerListView();
+                host.Controls.Add(list);
+                list.InitForLocalFarm();
+                host.Show();
+                ListViewItem item = Field<ListView>(list, "listView1").Items[0];
+                item.Selected = true;
+
+                Field<ToolStripMenuItem>(list, "installedSoftwareToolStripMenuItem").PerformClick();
+
+                WQLQueryMDIParent parent = Application.OpenForms.OfType<WQLQueryMDIParent>().Single();
+                try
+                {
+                    Assert.Equal(new[] { item.Text + " Installed Software" }, parent.MdiChildren.Select(c => c.Text));
+                }
+                finally
+                {
+                    parent.Dispose();
+                }
+            }
         }
     }
 }

@@ -77,8 +77,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
 
         public void AddCollectionsToMenuITem(ToolStripMenuItem menu, SPServiceInstance service)
         {
-            // Each service is shown by its management link URL rather than its name.
-            menu.DropDownItems.Add(service.ManageLink.Url);
+            // Each service is shown by its management link URL rather than its name; one without a
+            // link by its display name.
+            menu.DropDownItems.Add(null == service.ManageLink ? service.DisplayName : service.ManageLink.Url);
         }
     }
 }

@@ -84,6 +84,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.ListView
             this.listBase1.AllowColumnReorder = true;
             this.listBase1.AutoScroll = false;
             this.listBase1.AutoSortAndGroup = true;
+            this.listBase1.ContextMenuStrip = this.contextMenuStrip1;
             this.listBase1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.listBase1.FullRowSelect = true;
             this.listBase1.GridLines = true;

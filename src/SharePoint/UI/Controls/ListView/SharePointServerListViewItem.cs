@@ -53,9 +53,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.ListView
                 object value = de.Value;
                 if (null != value)
                 {
-                    if(typeof(IEnumerable) == value)
+                    if(value is IDictionary)
                     {
-                        AddPropertiesToStringBuilder((value as IEnumerable).GetEnumerator(), sb);
+                        AddPropertiesToStringBuilder((value as IDictionary).GetEnumerator(), sb);
                     }
                     else { sb.AppendFormat("\t{0}:\t{1}\n", de.Key, value); }
                 }

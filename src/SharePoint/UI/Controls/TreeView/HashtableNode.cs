@@ -27,15 +27,12 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView {
             // Clearing first stops repeated expansions from stacking copies of the entries.
             Nodes.Clear();
 
-            foreach (DictionaryEntry entry in _SharePointObject) {
-                Nodes.Add(entry.Key.ToString() + " = " + entry.Value.ToString());
-            }
-
+            // One child per entry: a collection (but a string) as a node listing its elements, any
+            // other value, null too, as "key = value".
             foreach (object key in _SharePointObject.Keys) {
                 object value = _SharePointObject[key];
 
-                if (typeof(IEnumerable) == value) {
-                    TreeNode enumNode = Nodes.Add(key.ToString());
+                if (value is IEnumerable && !(value is string)) {
                     IEnumerable enumerable = value as IEnumerable;
 
                     IEnumerator enumerator = enumerable.GetEnumerator();
@@ -43,7 +40,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView {
                     Nodes.Add(new IEnumeratorNode(enumerator, key.ToString()));
                 }
                 else {
-                    Nodes.Add(key.ToString() + " = " + value.ToString());
+                    Nodes.Add(key.ToString() + " = " + value);
                 }
             }
         }

@@ -28,8 +28,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             TreeNode templates=Nodes.Add("Templates");
 
             // One branch per installed language, each listing the standard and custom templates
-            // for that language's LCID.
-            foreach(SPLanguage lang in _SharePointObject.OpenWeb().RegionalSettings.InstalledLanguages)
+            // for that language's LCID. The web opened to read the languages is disposed after.
+            using(SPWeb web=_SharePointObject.OpenWeb())
+            foreach(SPLanguage lang in web.RegionalSettings.InstalledLanguages)
             {
                 TreeNode n=templates.Nodes.Add(lang.DisplayName);
                 // The template lookups take the LCID as uint, hence the cast.

@@ -15,8 +15,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
             foreach (Object o in this)
             {
-                // This is an exact runtime type match, so types derived from T do not match.
-                if (typeof(T) == o.GetType())
+                // The nodes that wrap a T match.
+                if (o is SPTreeNodeBase<T>)
                 {
                     results.Add(o as SPTreeNodeBase<T>);
                 }

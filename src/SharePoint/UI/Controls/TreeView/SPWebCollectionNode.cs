@@ -21,7 +21,10 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
         public override void ShowChildren()
         {
-            // Clearing first stops repeated expansion from listing each web twice.
+            // Clearing first stops repeated expansion from listing each web twice; the webs of the
+            // nodes cleared are disposed.
+            foreach (TreeNode old in Nodes)
+                if (old is SPWebNode) ((SPWebNode)old).Dispose();
             Nodes.Clear();
             foreach (SPWeb web in _SharePointObject)
                 Nodes.Add(new SPWebNode(web));

@@ -487,12 +487,12 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
                 // Loads the expanded node's children inside RunWithElevatedPrivileges. The
                 // expanded node must implement IInteractiveTreeNode; if it doesn't, the
                 // InvalidCastException goes to the general catch and is logged. COMExceptions are
-                // dropped silently, so a failed expansion never reaches the user.
+                // logged too, but never reach the user.
                 SPSecurity.CodeToRunElevated cre = new SPSecurity.CodeToRunElevated(((IInteractiveTreeNode)(object)e.Node).AddDirectChildNodes);
                 SPSecurity.RunWithElevatedPrivileges(cre);
             }
-            catch (System.Runtime.InteropServices.COMException)
-            { }
+            catch (System.Runtime.InteropServices.COMException exc)
+            { Program.ApplicationLog.WriteEntry(exc); }
             catch (Exception exc)
             {
                 Program.ApplicationLog.WriteEntry(exc);
@@ -504,16 +504,15 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             if (null != this.AfterSelect)
             {
                 this.AfterSelect(this, e);
-                // Toolbar button state is refreshed only when an AfterSelect handler is registered
-                // and the selected node implements ISPTreeNode.
-                if (HasSelectedNode)
-                {
-                    pluginToolstrip1.RefreshButtonStatus(CreatePluginContext());
-                }
             }
             else
             {
                 //no event handlers registered.
+            }
+            // Toolbar button state is refreshed when the selected node implements ISPTreeNode.
+            if (HasSelectedNode)
+            {
+                pluginToolstrip1.RefreshButtonStatus(CreatePluginContext());
             }
         }
 
