@@ -11,6 +11,7 @@ using LiveEventLogListener.Listeners.ULSLog;
 using LiveEventLogListener.SharePoint.Logging.EventLogParser.UI;
 using LiveEventLogListener.UI;
 using LiveEventLogListener.UI.Contols;
+using LiveEventLogListener.UI.Contols.ListView.XML;
 using Xunit;
 
 namespace LiveEventLogListener.Tests
@@ -61,16 +62,24 @@ namespace LiveEventLogListener.Tests
         }
 
         [Fact]
-        public void XMLViewerWritesTheSelectedNodeWithAllItsChildren()
+        public void XMLViewerWritesTheSelectedNodeWithAllItsChildrenOrItsText()
         {
             string file = Path.Combine(TempDir(), "farm.xml");
-            using (frmXMLDocumentViewer f = UIFactory.Instance.CreateXMLViewer("<farm><server name='a'/><server name='b'/></farm>"))
+            using (frmXMLDocumentViewer f = UIFactory.Instance.CreateXMLViewer("<farm><server name='a'/><server name='b'>web01</server></farm>"))
             {
                 f.Show();
                 System.Windows.Forms.TreeView tree = All<System.Windows.Forms.TreeView>(f).Single();
                 tree.Nodes[0].Expand();
-                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "farm");
+                TreeNode farm = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "farm");
+                tree.SelectedNode = farm;
                 using (new PluginTests.Answers(PluginTests.ChooseFile(file)))
+                {
+                    ContentMenu(f, "&Write To").PerformClick();
+                }
+                farm.Expand();
+                farm.Nodes[1].Expand();
+                tree.SelectedNode = farm.Nodes[1].Nodes[0];
+                using (new PluginTests.Answers(PluginTests.ChooseFile(file + ".txt")))
                 {
                     ContentMenu(f, "&Write To").PerformClick();
                 }
@@ -78,6 +87,71 @@ namespace LiveEventLogListener.Tests
             XmlDocument d = new XmlDocument();
             d.Load(file);
             Assert.Equal(new[] { "a", "b" }, d.SelectNodes("/farm/server/@name").Cast<XmlNode>().Select(n => n.Value));
+            Assert.Equal("web01", File.ReadAllText(file + ".txt"));
+        }
+
+        [Fact]
+        public void XMLViewerReportsMalformedPastedXMLAndKeepsItsDocument()
+        {
+            using (frmXMLDocumentViewer f = UIFactory.Instance.CreateXMLViewer("<farm/>"))
+            {
+                f.Show();
+                Clipboard.SetText("<farm><server>");
+                using (PluginTests.Answers answers = new PluginTests.Answers(m => { m.DialogResult = DialogResult.OK; return true; }))
+                {
+                    ContentMenu(f, "&Paste From Clipboard").PerformClick();
+                    Assert.Equal(0, answers.Left);
+                }
+                Assert.Equal("farm", f.Document.DocumentElement.Name);
+            }
+        }
+
+        [Fact]
+        public void XMLViewerHighlightsNestedXPathMatchesAndOpensAWindowFromATextNode()
+        {
+            using (frmXMLDocumentViewer f = UIFactory.Instance.CreateXMLViewer("<farm><server><db>web01</db></server></farm>"))
+            {
+                f.Show();
+                All<XMLDocumentViewer>(f).Single().highlightXpath("/farm | //db", System.Drawing.Color.Yellow);
+                TreeNode farm = All<System.Windows.Forms.TreeView>(f).Single().Nodes[0].Nodes[0];
+                Assert.Equal(System.Drawing.Color.Yellow, farm.BackColor);
+                Assert.Equal(System.Drawing.Color.Yellow, farm.Nodes[0].Nodes[0].BackColor);
+
+                using (frmXMLDocumentViewer t = UIFactory.Instance.CreateXMLViewer(f.Document.SelectSingleNode("//text()")))
+                {
+                    Assert.Equal("web01", All<System.Windows.Forms.TreeView>(t).Single().Nodes[0].Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void XMLTreeKeepsATextNodesValueWhenItsLabelIsLeftUnchanged()
+        {
+            using (frmXMLDocumentViewer f = UIFactory.Instance.CreateXMLViewer("<farm>web01</farm>"))
+            {
+                f.Show();
+                All<XMLTreeView>(f).Single().EditMode = true;
+                TreeNode root = All<System.Windows.Forms.TreeView>(f).Single().Nodes[0];
+                root.Expand();
+                root.Nodes[0].Expand();
+                TreeNode text = root.Nodes[0].Nodes[0];
+                text.BeginEdit();
+                text.EndEdit(false);
+
+                Assert.Equal("web01", ((XMLTreeNode)text).Node.Value);
+            }
+        }
+
+        [Fact]
+        public void XMLElementListListsTheElementChildrenAmongTextAndComments()
+        {
+            XmlDocument d = new XmlDocument();
+            d.LoadXml("<farm>text<!-- c --><server/><![CDATA[x]]></farm>");
+            using (XMLElementList list = new XMLElementList())
+            {
+                list.Add(d.DocumentElement);
+                Assert.Equal(new[] { "Attribute Count", "Element Count", "server" }, All<ListBase>(list).Single().Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
         }
 
         [Fact]

@@ -183,8 +183,16 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
                 // With no resolver, external references such as DTDs are not fetched while
                 // parsing.
                 newDoc.XmlResolver = null;
-                // Malformed text makes LoadXml throw here, before Document is replaced.
-                newDoc.LoadXml(text);
+                // Malformed text is reported, and Document is left as it is.
+                try
+                {
+                    newDoc.LoadXml(text);
+                }
+                catch (XmlException ex)
+                {
+                    MessageBox.Show(this, ex.Message, "XML Document Viewer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 this.Document = newDoc;
                 this.Refresh();
             }
@@ -234,10 +242,11 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
                 if (DialogResult.OK == saveFileDialog1.ShowDialog())
                 {
                     using (System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(
-                        saveFileDialog1.FileName))
+                        saveFileDialog1.FileName, new XmlWriterSettings { ConformanceLevel = xmlTreeView1.SelectedNode.Node
+                            is XmlElement ? ConformanceLevel.Document : ConformanceLevel.Auto }))
                     {
                         // WriteTo writes the selected node with its own tag and all its
-                        // children, one root for the document.
+                        // children, one root for the document; a text node is written alone.
                         xmlTreeView1.SelectedNode.Node.WriteTo(xmlWriter);
                         xmlWriter.Close();
                     }

@@ -134,9 +134,9 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML {
                 lvi.ForeColor = Color.Gray;
                 this.listBase1.Items.Add(lvi);
 
-                // Every child of n must be an XmlElement, because the foreach casts each one to
-                // that type.
-                foreach (XmlElement element in n.ChildNodes) {
+                // Only the element children of n get a row; text, comments and CDATA are
+                // passed over.
+                foreach (XmlElement element in n.SelectNodes("*")) {
                     XMLElementListViewItem xmllvi = new XMLElementListViewItem(element);
                     this.listBase1.Items.Add(xmllvi);
                 }

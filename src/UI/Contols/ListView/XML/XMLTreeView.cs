@@ -91,15 +91,15 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
 
         public XmlNodeList highlightXpath(string xPath, Color c)
         {
+            // Document must be set before this call. The raw XPath results are returned, including
+            // any that have no tree node. An invalid expression throws here, before the update.
+            XmlNodeList results = this.Document.SelectNodes(xPath);
 
             treeView1.BeginUpdate();
 
             // Expanding everything raises AfterExpand on each node, which adds its child nodes
             // before the matches are looked up.
             treeView1.ExpandAll();
-            // Document must be set before this call. The raw XPath results are returned, including
-            // any that have no tree node.
-            XmlNodeList results = this.Document.SelectNodes(xPath);
             foreach (XMLTreeNode n in findNodes(results))
             {
                 n.BackColor = c;
@@ -124,7 +124,7 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
             return results;
         }
         /// <summary>
-        /// Matches by reference and checks only the direct children of tn, not deeper levels.
+        /// Matches by reference and checks the children of tn and every level below them.
         /// Returns null when nothing matches.
         /// </summary>
         public XMLTreeNode findNode(XmlNode n, TreeNode tn)
@@ -133,6 +133,9 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
             {
                 if (t.Node==n)
                     return t;
+                XMLTreeNode found = findNode(n, t);
+                if (null != found)
+                    return found;
             }
 
             return null;
@@ -156,10 +159,9 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
         {
             this.treeView1.BeginUpdate();
             this.treeView1.Nodes.Clear();
-            // Document becomes a new document parsed from node's OuterXml, separate from node
-            // itself. LoadXml throws XmlException unless the markup is a well-formed document.
-            this._Document = new XmlDocument();
-            this._Document.LoadXml(node.OuterXml);
+            // Document becomes the document node belongs to (node itself for a document), so
+            // the XPath results of highlightXpath are the nodes the tree shows.
+            this._Document = node as XmlDocument ?? node.OwnerDocument;
 
             this._Root = new XMLTreeNode(node);
             treeView1.Nodes.Add(this._Root);
@@ -171,7 +173,7 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
             this.DrawFromNode(node);
         }
         /// <summary>
-        /// Redraws from the current Document, which is parsed again into a new copy.
+        /// Redraws from the current Document.
         /// </summary>
         public void Refresh()
         {
@@ -309,12 +311,13 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
         private void treeView1_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             XMLTreeNode node = e.Node as XMLTreeNode;
-            if (null != node)
+            if (null != node && null != e.Label)
             {
                 String newLabel = e.Label;
 
                 // Only text and comment edits are written back to the XmlNode. Element and
-                // attribute edits change the tree label only.
+                // attribute edits change the tree label only. A label left unchanged or
+                // cancelled (null) writes nothing.
                 switch (node.Node.NodeType)
                 {
                     case XmlNodeType.Text:
