@@ -8,6 +8,7 @@ using System.Xml;
 using LiveEventLogListener.Listeners.EventLog;
 using LiveEventLogListener.Listeners.ULSLog;
 using LiveEventLogListener.UI.Contols;
+using LiveEventLogListener.UI.Contols.ListView;
 using LiveEventLogListener.UI.Contols.ListView.XML;
 using LiveEventLogListener.UI.Contols.TreeView;
 using Xunit;
@@ -72,6 +73,85 @@ namespace LiveEventLogListener.Tests
             rows.AutoGroupByColumn(new ColumnClickEventArgs(2));
 
             Assert.Equal(new[] { "Error", "Warning" }, rows.Items.Cast<ListViewItem>().Select(i => i.Group.Header));
+        }
+
+        class SearchedList : ListBase
+        {
+            public SearchedList(params string[] found) { _foundItems.AddRange(found.Select(t => new ListViewItem(t))); }
+        }
+
+        [Fact]
+        public void ClearSearchRestoresTheItemsOfAVirtualList()
+        {
+            SearchedList list = new SearchedList("a", "b");
+            list.VirtualMode = true;
+            list.VirtualListSize = 2;
+
+            list.ClearSearch();
+
+            Assert.False(list.VirtualMode);
+            Assert.Equal(new[] { "a", "b" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+        }
+
+        class LevelBar : ULSLevelTrackBar
+        {
+            // The framework's TrackBar calls OnValueChanged on each move; Mono's raises ValueChanged without it.
+            public void Moved() { OnValueChanged(EventArgs.Empty); }
+        }
+
+        [Fact]
+        public void ULSLevelTrackBarReportsEachPositionsSeverityAndRaisesValueChanged()
+        {
+            LevelBar bar = new LevelBar();
+            var seen = new System.Collections.Generic.List<string>();
+            foreach (int v in new[] { 1, 2, 3, 4, 0 })
+            {
+                bar.Value = v;
+                bar.Moved();
+                seen.Add(bar.SelectedValue.ToString());
+            }
+            Assert.Equal(new[] { "Unexpected", "High", "Medium", "Verbose", "None" }, seen);
+
+            int raised = 0;
+            bar.ValueChanged += (s, e) => raised++;
+            bar.Moved();
+            Assert.Equal(1, raised);
+        }
+
+        class RangedFileList : FileSystemInfoListView
+        {
+            public RangedFileList(DirectoryInfo dir, Range sizes, DateRange dates) { Directory = dir; _fileSizeRange = sizes; _fileDateRange = dates; }
+        }
+
+        [Fact]
+        public void FileListKeepsOnlyFilesWithinBothTheDateAndTheSizeRange()
+        {
+            DirectoryInfo dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ui-ranges-" + Guid.NewGuid().ToString("N")));
+            try
+            {
+                DateTime old = new DateTime(2020, 1, 1);
+                File.WriteAllText(Path.Combine(dir.FullName, "old.txt"), "small");
+                File.WriteAllText(Path.Combine(dir.FullName, "new.txt"), "small");
+                File.WriteAllText(Path.Combine(dir.FullName, "big.txt"), new string('x', 100));
+                File.SetLastWriteTime(Path.Combine(dir.FullName, "old.txt"), old);
+                File.SetLastWriteTime(Path.Combine(dir.FullName, "big.txt"), old);
+                var dates = new FileSystemInfoListView.DateRange(old.AddYears(-1), old.AddYears(1));
+                var sizes = new FileSystemInfoListView.Range(0, 10);
+                Func<FileSystemInfoListView.Range, FileSystemInfoListView.DateRange, string> listed = (size, date) =>
+                {
+                    RangedFileList list = new RangedFileList(dir, size, date);
+                    list.Refresh();
+                    return string.Join(",", ListOf(list).Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                };
+
+                Assert.Equal("big.txt,old.txt", listed(FileSystemInfoListView.Range.Default, dates));
+                Assert.Equal("new.txt,old.txt", listed(sizes, FileSystemInfoListView.DateRange.Default));
+                Assert.Equal("old.txt", listed(sizes, dates));
+            }
+            finally
+            {
+                dir.Delete(true);
+            }
         }
 
         [Fact]

@@ -30,8 +30,8 @@ namespace LiveEventLogListener.UI.Contols
         }
 
         /// <summary>
-        /// Runs on every position change, so _value and the tooltip are refreshed together. _value
-        /// stays at its default until the first change.
+        /// Runs on every position change, so _value and the tooltip are refreshed together before
+        /// ValueChanged is raised. _value stays at its default until the first change.
         /// </summary>
         protected override void OnValueChanged(EventArgs e)
         {
@@ -49,23 +49,25 @@ namespace LiveEventLogListener.UI.Contols
             }
             else if (2 == Value)
             {
-                _value = Microsoft.SharePoint.Administration.TraceSeverity.None;
+                _value = Microsoft.SharePoint.Administration.TraceSeverity.High;
                 toolTip.SetToolTip(this, "Logs unexpected events and High severity events");
             }
             else if (3 == Value)
             {
-                _value = Microsoft.SharePoint.Administration.TraceSeverity.None;
+                _value = Microsoft.SharePoint.Administration.TraceSeverity.Medium;
                 toolTip.SetToolTip(this, "Logs events which are of medium or above importance");
             }
             else if (4 == Value)
             {
-                _value = Microsoft.SharePoint.Administration.TraceSeverity.None;
+                _value = Microsoft.SharePoint.Administration.TraceSeverity.Verbose;
                 toolTip.SetToolTip(this, "Logs Verbosely - all events");
             }
             else if(Value > 4)
             {
                 Value = 4;
             }
+
+            base.OnValueChanged(e);
         }
 
         #region hide setting min & max

@@ -48,15 +48,16 @@ namespace LiveEventLogListener.UI.Contols {
             string url;
 
             // Builds the help link for this entry. The four trailing product fields are sent
-            // empty. The EvtRptTime slot takes TimeGenerated formatted in the current culture.
+            // empty. EvtTypeID takes the entry type's number, and the EvtRptTime slot takes
+            // TimeGenerated formatted in the current culture.
             url = System.String.Format(event_url,
                             e.Source,
                             e.Category,
                             e.InstanceId,
                             e.CategoryNumber,
                             e.EntryType,
+                            (int)e.EntryType,
                             e.TimeGenerated,
-                            e.UserName,
                             "",
                             "",
                             "",

@@ -135,7 +135,11 @@ namespace LiveEventLogListener.UI.Contols
 
         #region Column Sorting
 
-        private int _columnGroupIndex;
+        /// <summary>
+        /// -1 until the list is first grouped, so a first click on any column, the first one too,
+        /// groups by it.
+        /// </summary>
+        private int _columnGroupIndex = -1;
 
         /// <summary>
         /// returns the current column index by which the items in this list view are grouped
@@ -241,8 +245,8 @@ namespace LiveEventLogListener.UI.Contols
                 if (isFound)
                 {
                     // The first column is grouped by its first character, for example "Error" goes
-                    // into group "E"; an empty first-column text makes Substring throw.
-                    itemText = itemText.Substring(0, 1);
+                    // into group "E"; an empty first-column text goes into an empty-named group.
+                    itemText = itemText.Substring(0, Math.Min(1, itemText.Length));
                 }
 
                 // Key must match one produced by CreateGroupsTable with the same first-letter
@@ -279,7 +283,7 @@ namespace LiveEventLogListener.UI.Contols
                 {
                     // Must apply the same first-letter rule as SetGroups, or the lookups there
                     // will not find the keys built here.
-                    itemText = itemText.Substring(0, 1);
+                    itemText = itemText.Substring(0, Math.Min(1, itemText.Length));
                 }
 
                 isFound = groupsTable.ContainsKey(itemText);
@@ -320,13 +324,13 @@ namespace LiveEventLogListener.UI.Contols
                 // put back: not-matched ones first, then the matched ones.
                 if (this.VirtualMode)
                 {
+                    // VirtualMode is turned off before the real Items collection is refilled, as a
+                    // virtual list refuses items added to it.
+                    this.VirtualMode = false;
                     this.Items.AddRange(_NotfoundItems.ToArray());
                     this.Items.AddRange(_foundItems.ToArray());
                     this._NotfoundItems.Clear();
                     this._foundItems.Clear();
-                    // VirtualMode is turned off only after the real Items collection has been
-                    // refilled.
-                    this.VirtualMode = false;
                 }
                 else
                 {
@@ -360,9 +364,9 @@ namespace LiveEventLogListener.UI.Contols
 
             if (!this.VirtualMode)
             {
-                // Clears only the matched list; _NotfoundItems keeps entries from earlier searches
-                // and grows on each call.
+                // Clears both result lists, so each search starts from the list's own items.
                 _foundItems.Clear();
+                _NotfoundItems.Clear();
             }
 
             try
@@ -463,9 +467,8 @@ namespace LiveEventLogListener.UI.Contols
 
         private void ListBase_VirtualItemsSelectionRangeChanged(object sender, ListViewVirtualItemsSelectionRangeChangedEventArgs e)
         {
-            // EndIndex is inclusive in the framework event, but this loop stops before it, so the
-            // last item in the range is not updated.
-            for (int i = e.StartIndex; i < e.EndIndex; i++)
+            // EndIndex is inclusive in the framework event, so the loop runs up to and including it.
+            for (int i = e.StartIndex; i <= e.EndIndex; i++)
             {
                 _foundItems[i].Selected = e.IsSelected;
             }

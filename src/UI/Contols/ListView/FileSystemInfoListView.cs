@@ -160,14 +160,16 @@ namespace LiveEventLogListener.UI.Contols.ListView
                         {
                             if (shouldFilterDates)
                             {
-                                if (Range.EvaluateResults.LessThanMin != _fileDateRange.Evaluate(info.LastWriteTime))
+                                // Both bounds hold, and the size range too (its default holds every size).
+                                if (Range.EvaluateResults.WithinRange == _fileDateRange.Evaluate(info.LastWriteTime)
+                                    && Range.EvaluateResults.WithinRange == _fileSizeRange.Evaluate(info.Length))
                                 {
                                     listBase1.Items.Add(new FileInfoListViewItem(info));
                                 }
                             }
                             else if (shouldFilterBytes)
                             {
-                                if (Range.EvaluateResults.LessThanMin != _fileSizeRange.Evaluate(info.Length))
+                                if (Range.EvaluateResults.WithinRange == _fileSizeRange.Evaluate(info.Length))
                                 {
                                     listBase1.Items.Add(new FileInfoListViewItem(info));
                                 }
