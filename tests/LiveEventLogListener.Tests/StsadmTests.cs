@@ -85,5 +85,27 @@ namespace LiveEventLogListener.Tests
                 Assert.Equal(missing, e.Target);
             }
         }
+
+        /// <summary>
+        /// A child writing much to standard error ends instead of blocking on a full pipe, and
+        /// ProcessExited sees all of its output, also the last line, which comes after it exits.
+        /// </summary>
+        [Fact]
+        public void RunnerTakesAllOfAChildsErrorAndOutput()
+        {
+            using (STSADMCommandRunner runner = new STSADMCommandRunner("/bin/sh", "-c \"seq 1 40000 >&2; seq 1 20000; (sleep 1; echo 20001) &\"", false))
+            {
+                string atExit = null;
+                System.Threading.ManualResetEvent exited = new System.Threading.ManualResetEvent(false);
+                runner.ProcessExited += (sender, e) => { atExit = e.Data.Output; exited.Set(); };
+                System.Threading.Thread run = new System.Threading.Thread(() => runner.ExecuteProcess(true)) { IsBackground = true };
+                run.Start();
+
+                Assert.True(run.Join(20000), "the run did not end");
+                Assert.True(exited.WaitOne(20000));
+                Assert.Equal(string.Join("\n", Enumerable.Range(1, 40000)) + "\n", runner.Result.Error);
+                Assert.Equal(string.Concat(Enumerable.Range(1, 20001)), atExit);
+            }
+        }
     }
 }

@@ -48,6 +48,9 @@ namespace LiveEventLogListener.SharePoint.STSADM
 
         private readonly ExecuteProcessReturnArgs _returnValue = new ExecuteProcessReturnArgs();
 
+        // Set when the output's end (a null line) has arrived.
+        private readonly System.Threading.ManualResetEvent _outputEnded = new System.Threading.ManualResetEvent(false);
+
         private static readonly string _pathToSDSAdMN = Properties.Settings.Default.STSADMPath;
 
         public STSADMCommandRunner(string processName, string arguments, bool visible)
@@ -104,12 +107,13 @@ namespace LiveEventLogListener.SharePoint.STSADM
                     // process with redirected output.
                     process.BeginOutputReadLine();
 
-                    if(waitForExit) process.WaitForExit();
-
-                    // Standard error is read synchronously to its end, so this call blocks until
-                    // the process closes that stream, even when waitForExit is false.
+                    // Standard error is read synchronously to its end before any wait, so a child
+                    // that fills that pipe is not left blocked; this call blocks until the process
+                    // closes that stream, even when waitForExit is false.
                     er = process.StandardError.ReadToEnd();
                     _returnValue.Error = er;
+
+                    if(waitForExit) process.WaitForExit();
                 }
                 catch (Exception ex)
                 {
@@ -126,16 +130,19 @@ namespace LiveEventLogListener.SharePoint.STSADM
 
         void process_OutputDataReceived(object sender, DataReceivedEventArgs e)
         {
+            if (null == e.Data) _outputEnded.Set();
             this._returnValue.AppendOutputText(e.Data);
         }
 
         /// <summary>
-        /// Raised on a thread-pool thread, so ProcessExited handlers run off the UI thread.
+        /// Raised on a thread-pool thread, so ProcessExited handlers run off the UI thread. They
+        /// run after the output's last line has arrived.
         /// </summary>
         void process_Exited(object sender, EventArgs e1)
         {
             try
             {
+                _outputEnded.WaitOne();
                 this._returnValue.ExitCode = process.ExitCode;
                 this._returnValue.ExitTime = process.ExitTime;
                 if (null != ProcessExited)

@@ -63,6 +63,8 @@ namespace LiveEventLogListener.Sharepoint.STSADMN
         private readonly ProcessStartInfo procStart;
         private readonly Process process;
         private readonly ExecuteProcessReturnArgs _returnValue = new ExecuteProcessReturnArgs();
+        // Set when the output's end (a null line) has arrived.
+        private readonly System.Threading.ManualResetEvent _outputEnded = new System.Threading.ManualResetEvent(false);
         
         /// <summary>
         /// Output and error are both redirected, which requires UseShellExecute to be false.
@@ -117,12 +119,13 @@ namespace LiveEventLogListener.Sharepoint.STSADMN
                     // Asynchronous reading must start after Start and before waiting, or stdout
                     // could fill and block the child.
                     process.BeginOutputReadLine();
-                    if (waitForExit)
-                        process.WaitForExit();
                     // ReadToEnd blocks until the child closes stderr, so this call waits for the
-                    // process even when waitForExit is false.
+                    // process even when waitForExit is false; read before waiting, stderr cannot
+                    // fill and block the child.
                     string error = process.StandardError.ReadToEnd();
                     _returnValue.Error = error;
+                    if (waitForExit)
+                        process.WaitForExit();
                    
                 }
                 catch (Exception ex)
@@ -141,6 +144,7 @@ namespace LiveEventLogListener.Sharepoint.STSADMN
         {
             // Lines are appended without newlines; e.Data is null at end of stream, which Append
             // ignores.
+            if (null == e.Data) _outputEnded.Set();
             _returnValue.AppendOutputText(e.Data);
         }
 
@@ -170,12 +174,13 @@ namespace LiveEventLogListener.Sharepoint.STSADMN
 
         /// <summary>
         /// Runs on a thread-pool thread, not the UI thread, so handlers must marshal before
-        /// touching controls.
+        /// touching controls. Handlers run after the output's last line has arrived.
         /// </summary>
         void process_Exited(object sender, EventArgs e1)
         {
             try
             {
+                _outputEnded.WaitOne();
                 // InvalidOperationException, raised when the process is no longer available, is
                 // swallowed, and the event then does not fire.
                 _returnValue.ExitCode = process.ExitCode;
