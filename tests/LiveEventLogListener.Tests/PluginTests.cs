@@ -341,16 +341,28 @@ namespace LiveEventLogListener.Tests
             }
         }
 
+        /// <summary>The removal is stored (Update) on the web application whose collection held it.</summary>
         [Fact]
         public void WebConfigEditorRemovesTheSelectedModification()
         {
             SharePointServerTreeView tree;
-            using (Explorer(o => o is SPWebConfigModification && ((SPWebConfigModification)o).Name.Contains("Debug"), out tree))
+            List<object> updated = new List<object>();
+            SPConfigurationChangeEventHandler changed = (sender, e) => updated.Add(sender);
+            SPFarm.ObjectChanged += changed;
+            try
             {
-                Invoke(Plugin<WebConfigPlugin>(), tree);
+                using (Explorer(o => o is SPWebConfigModification && ((SPWebConfigModification)o).Name.Contains("Debug"), out tree))
+                {
+                    Invoke(Plugin<WebConfigPlugin>(), tree);
+                }
+            }
+            finally
+            {
+                SPFarm.ObjectChanged -= changed;
             }
             SPWebApplication app = SPWebApplication.Lookup(new Uri("http://portal/"));
             Assert.Equal(new[] { "add[@key=\"Trace\"]" }, app.WebConfigModifications.Select(m => m.Name));
+            Assert.Contains(app, updated);
         }
 
         [Fact]

@@ -107,9 +107,14 @@ namespace LiveEventLogListener.Plugins.SPWebConfigModificationEditorPlugin
                 // removal must happen there.
                 System.Collections.ObjectModel.Collection<SPWebConfigModification> cMods = view.SelectedNode.ParentNode.GetSelectedObject<System.Collections.ObjectModel.Collection<SPWebConfigModification>>();
                 cMods.Remove(mod);
-                // Update persists the removal on the nearest web service before
-                // ApplyWebConfigModifications rewrites the web.config files, so the removed entry
-                // is left out of what gets applied.
+                // Update persists the removal on the web application that owns the collection, if
+                // any, and on the nearest web service before ApplyWebConfigModifications rewrites
+                // the web.config files, so the removed entry is left out of what gets applied.
+                SPWebApplication app = view.SelectedNode.FindNearestParent<SPWebApplication>();
+                if(null != app)
+                {
+                    app.Update();
+                }
                 SPWebService svc = view.SelectedNode.FindNearestParent<SPWebService>();
                 svc.Update();
                 svc.ApplyWebConfigModifications();
