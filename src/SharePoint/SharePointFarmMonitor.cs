@@ -15,11 +15,13 @@ namespace LiveEventLogListener.SharePoint
 		#region Event handlers
 
 		/// <summary>
-		/// Each handler ignores e and raises FarmChanged only when at least one subscriber exists.
+		/// Each handler sets the kind of change and, where e names it, the changed object's ID, and
+		/// raises FarmChanged with the local farm as sender only when at least one subscriber exists.
 		/// </summary>
 		private static void SPFarm_ObjectsRestored(object sender, SPRestoreEventArgs e)
 		{
 			SharePointFarmMonitor.FarmChangedEventArgs args = new SharePointFarmMonitor.FarmChangedEventArgs();
+			args.which = FarmChangedEventArgs.ChangeType.Restored;
 			if (null != am)
 				am(_localFarm, args);
 		}
@@ -27,6 +29,8 @@ namespace LiveEventLogListener.SharePoint
 		private static void SPFarm_ObjectDeleted(object sender, SPConfigurationChangeEventArgs e)
 		{
 			SharePointFarmMonitor.FarmChangedEventArgs args = new SharePointFarmMonitor.FarmChangedEventArgs();
+			args.which = FarmChangedEventArgs.ChangeType.Deleted;
+			args.objectID = e.ObjectId;
 			if (null != am)
 				am(_localFarm, args);
 		}
@@ -34,6 +38,8 @@ namespace LiveEventLogListener.SharePoint
 		private static void SPFarm_ObjectCreated(object sender, SPConfigurationChangeEventArgs e)
 		{
 			SharePointFarmMonitor.FarmChangedEventArgs args = new SharePointFarmMonitor.FarmChangedEventArgs();
+			args.which = FarmChangedEventArgs.ChangeType.Created;
+			args.objectID = e.ObjectId;
 			if (null != am)
 				am(_localFarm, args);
 
@@ -42,6 +48,7 @@ namespace LiveEventLogListener.SharePoint
 		private static void SPFarm_ObjectChanged(object sender, SPConfigurationChangeEventArgs e)
 		{
 			SharePointFarmMonitor.FarmChangedEventArgs args = new SharePointFarmMonitor.FarmChangedEventArgs();
+			args.objectID = e.ObjectId;
 			if (null != am)
 				am(_localFarm, args);
 		}
@@ -63,7 +70,7 @@ namespace LiveEventLogListener.SharePoint
 
 		protected readonly SPFarm _farm;
 
-		protected static readonly SPFarm _localFarm = null;
+		protected static readonly SPFarm _localFarm = SPFarm.Local;
 
 		public class FarmChangedEventArgs: EventArgs
 		{

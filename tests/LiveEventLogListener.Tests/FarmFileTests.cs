@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using LiveEventLogListener.SharePoint;
 using LiveEventLogListener.SharePoint.UI.Controls;
 using LiveEventLogListener.UI.Contols;
+using Microsoft.SharePoint.Administration;
 using Xunit;
 
 namespace LiveEventLogListener.Tests
@@ -43,6 +46,35 @@ namespace LiveEventLogListener.Tests
             {
                 Environment.SetEnvironmentVariable("SHAREPOINT_FARM_FILE", before);
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void FarmMonitorReportsTheKindAndObjectOfEachChange()
+        {
+            string file = Path.GetTempFileName(), wsp = Path.Combine(Path.GetTempPath(), "monitor-" + Guid.NewGuid().ToString("N") + ".wsp");
+            File.WriteAllText(file, "<Farm Name='Monitored'><Server Name='web01' Role='WebFrontEnd' /></Farm>");
+            File.WriteAllText(wsp, "wsp");
+            string before = Environment.GetEnvironmentVariable("SHAREPOINT_FARM_FILE");
+            Environment.SetEnvironmentVariable("SHAREPOINT_FARM_FILE", file);
+            List<string> seen = new List<string>();
+            SharePointFarmMonitor.FarmChangedEventHandler handler = (sender, e) => seen.Add(sender + " " + e.which + " " + e.objectID);
+            SharePointFarmMonitor.FarmChanged += handler;
+            try
+            {
+                SharePointFarmMonitor.InitWatchersForLocalFarm();
+                SPServer server = SPFarm.Local.Servers.Cast<SPServer>().Single();
+                server.Update();
+                SPSolution solution = SPFarm.Local.Solutions.Add(wsp);
+
+                Assert.Equal(new[] { "Monitored Changed " + server.Id, "Monitored Created " + solution.Id }, seen);
+            }
+            finally
+            {
+                SharePointFarmMonitor.FarmChanged -= handler;
+                Environment.SetEnvironmentVariable("SHAREPOINT_FARM_FILE", before);
+                File.Delete(file);
+                File.Delete(wsp);
             }
         }
     }
