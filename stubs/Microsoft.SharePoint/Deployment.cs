@@ -85,7 +85,7 @@ namespace Microsoft.SharePoint.Deployment
     /// the exported objects (webs, lists, items, folders, files; users and groups unless IncludeSecurity is
     /// None; item versions when IncludeVersions is All).
     /// </summary>
-    public class SPExport
+    public class SPExport : IDisposable
     {
         private readonly SPExportSettings _settings;
 
@@ -97,6 +97,9 @@ namespace Microsoft.SharePoint.Deployment
         public event EventHandler<SPDeploymentEventArgs> ProgressUpdated;
         public event EventHandler<SPDeploymentEventArgs> Completed;
         public event EventHandler<SPDeploymentErrorEventArgs> Error;
+
+        /// <summary>Nothing is held here between runs.</summary>
+        public void Dispose() { }
 
         public void Run()
         {

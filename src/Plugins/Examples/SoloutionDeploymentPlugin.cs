@@ -20,6 +20,7 @@ namespace LiveEventLogListener.Plugins.Examples
             LiveEventLogListener.UI.AboutBox1 about = new LiveEventLogListener.UI.AboutBox1();
 
             about.ShowDialog();
+            about.Dispose();
         }
 
         public void Invoke(PluginContext context)

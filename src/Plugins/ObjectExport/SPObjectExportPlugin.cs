@@ -67,6 +67,7 @@ namespace LiveEventLogListener.Plugins.ObjectExport
                              exportPackage.Error += new EventHandler<SPDeploymentErrorEventArgs>(exportPackage_Error);
 
                              exportPackage.Run();
+                             exportPackage.Dispose();
                         }
                         else
                         {
