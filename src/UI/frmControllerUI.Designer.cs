@@ -235,7 +235,7 @@ namespace LiveEventLogListener.UI
             // 
             this.activeListenersToolStripMenuItem.Image = global::LiveEventLogListener.Properties.Resources.heart;
             this.activeListenersToolStripMenuItem.Name = "activeListenersToolStripMenuItem";
-            this.activeListenersToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.L)));
+            this.activeListenersToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.L)));
             this.activeListenersToolStripMenuItem.Size = new System.Drawing.Size(351, 22);
             this.activeListenersToolStripMenuItem.Text = "&Active Listeners";
             this.activeListenersToolStripMenuItem.ToolTipText = "Shows the active listeners dialogue";
@@ -289,7 +289,7 @@ namespace LiveEventLogListener.UI
             // 
             this.SharePointTopologyDiscoveryWizardToolStripMenuItem.Image = global::LiveEventLogListener.Properties.Resources.window_environment;
             this.SharePointTopologyDiscoveryWizardToolStripMenuItem.Name = "SharePointTopologyDiscoveryWizardToolStripMenuItem";
-            this.SharePointTopologyDiscoveryWizardToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
+            this.SharePointTopologyDiscoveryWizardToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D)));
             this.SharePointTopologyDiscoveryWizardToolStripMenuItem.Size = new System.Drawing.Size(351, 22);
             this.SharePointTopologyDiscoveryWizardToolStripMenuItem.Text = "&Local SharePoint Farm Topology Discovery Wizard";
             this.SharePointTopologyDiscoveryWizardToolStripMenuItem.ToolTipText = "Shows the SharePoint topology discovery wizard";

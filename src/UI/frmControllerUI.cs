@@ -70,8 +70,8 @@ namespace LiveEventLogListener.UI
         /// </summary>
         private bool _updateList = true;
         /// <summary>
-        /// Created on the first Spool and then kept open. Pausing the spool does not close it. Only
-        /// Exit writes the closing tags and closes it.
+        /// Created on the first Spool and then kept open. Pausing the spool does not close it. Exit,
+        /// or closing the window, writes the closing tags and closes it.
         /// </summary>
         private XMLEventLogWriter _xmlEventLog;
         
@@ -1005,7 +1005,8 @@ namespace LiveEventLogListener.UI
 
         /// <summary>
         /// Asks only when Windows is shutting down, and answering No cancels the close. Other
-        /// closes go ahead without asking.
+        /// closes go ahead without asking. A close that goes ahead ends the spool file as Exit does
+        /// (unless Exit already closed it).
         /// </summary>
         private void frmControllerUI_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1015,6 +1016,12 @@ namespace LiveEventLogListener.UI
             }
             else
             { 
+            }
+            if (!e.Cancel && null != _xmlEventLog && System.Xml.WriteState.Closed != _xmlEventLog.WriteState)
+            {
+                _xmlEventLog.WriteEndElement();
+                _xmlEventLog.WriteEndDocument();
+                _xmlEventLog.Close();
             }
         }
 

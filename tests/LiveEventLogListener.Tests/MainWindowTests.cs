@@ -1,9 +1,12 @@
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using LiveEventLogListener.Listeners.EventLog;
 using LiveEventLogListener.UI;
 using LiveEventLogListener.UI.Contols;
+using LiveEventLogListener.XML;
 using Xunit;
 
 namespace LiveEventLogListener.Tests
@@ -57,6 +60,38 @@ namespace LiveEventLogListener.Tests
                 ui.AddEntry(Entry("resumed"));
                 Assert.Equal(1, ListCount(ui));
                 Program.Quit(false);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheWindowEndsTheSpoolFile()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                using (frmControllerUI ui = Program.CreateMainWindow())
+                {
+                    ui.Shown += delegate
+                    {
+                        // What Spool does once its save dialog is answered.
+                        XMLEventLogWriter spool = new XMLEventLogWriter(file);
+                        spool.WriteStartDocument();
+                        spool.WriteStartElement("entries");
+                        typeof(frmControllerUI).GetField("_xmlEventLog", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, spool);
+                        typeof(frmControllerUI).GetField("_updateLogFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, true);
+                        ui.AddEntry(Entry("spooled"));
+                        ui.Close();
+                    };
+                    Application.Run(ui);
+                    Program.Quit(false);
+                }
+                XmlDocument d = new XmlDocument();
+                d.Load(file);
+                Assert.Equal("spooled", d.SelectSingleNode("/entries/entry/Message").InnerText);
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }
