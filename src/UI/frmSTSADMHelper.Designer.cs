@@ -237,6 +237,7 @@ namespace LiveEventLogListener.UI
             // 
             // flowLayoutPanel1
             // 
+            this.flowLayoutPanel1.AutoScroll = true;
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(3, 259);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";

@@ -139,7 +139,11 @@ namespace LiveEventLogListener.UI
                 {
                     cmd.ExecuteProcess(true);
                     tbHelpDetails.Text = cmd.Result.Output;
-                    // Each fetch appends a new panel, and panels from earlier commands stay.
+                    // Each fetch replaces the earlier command's panel with a new one.
+                    while (0 != flowLayoutPanel1.Controls.Count)
+                    {
+                        flowLayoutPanel1.Controls[0].Dispose();
+                    }
                     flowLayoutPanel1.Controls.Add(buildControlForHelpString(tbHelpDetails.Text));
                 }
                 catch (Exception ex)
@@ -158,6 +162,8 @@ namespace LiveEventLogListener.UI
         private FlowLayoutPanel buildControlForHelpString(string helpString)
         {
             FlowLayoutPanel panel = new FlowLayoutPanel();
+            // Sized to its arguments, as each argument control is; the arguments area scrolls to them.
+            panel.AutoSize = true;
 
             // Every token that starts with "-" becomes a control, so "-url <url> -force" gives
             // "-url" and "-force". A flag that appears twice gives two controls.

@@ -85,5 +85,27 @@ namespace LiveEventLogListener.Tests
                 Assert.Equal(missing, e.Target);
             }
         }
+
+        [Fact]
+        public void ACommandsArgumentsAllShowAndANewCommandsReplaceThem()
+        {
+            using (frmSTSADMHelper form = new frmSTSADMHelper())
+            {
+                form.Show();
+                FlowLayoutPanel arguments = Find<FlowLayoutPanel>(form, "flowLayoutPanel1");
+                TextBoxEx commandLine = Find<TextBoxEx>(form, "tbCommandLine");
+                commandLine.Text = "stsadm -o deploysolution";
+                WaitFor(() => arguments.Controls.Count > 0);
+                Control panel = arguments.Controls[0];
+                Assert.Equal(7, panel.Controls.Count);
+                Assert.All(panel.Controls.Cast<Control>(), c => Assert.True(c.Bottom <= panel.Height && c.Right <= panel.Width));
+
+                commandLine.Text = "stsadm -o enumsites";
+                WaitFor(() => Find<TextBox>(form, "tbHelpDetails").Text.Contains("enumsites"));
+
+                Assert.Equal(new[] { "-url" }, arguments.Controls.Cast<Control>().SelectMany(p => p.Controls
+                    .Cast<frmSTSADMHelper.STSADMCommandLineArgumentControl>()).Select(c => c.ArgumentName));
+            }
+        }
     }
 }
