@@ -24,9 +24,12 @@ namespace LiveEventLogListener
                 // Fires only when more than freq whole days have passed; with freq 7, a gap of
                 // exactly 7 days gives false and 8 days gives true.
                 bool needToCheck = freq < DateTime.Now.Subtract(Properties.Settings.Default.LastVersionCheckDate).Days;
-                // Reading this property also stamps the check date, so a second read straight
-                // after returns false.
-                Properties.Settings.Default.LastVersionCheckDate = DateTime.Now;
+                // A read that finds a check due also stamps the check date, so a second read
+                // straight after returns false.
+                if (needToCheck)
+                {
+                    Properties.Settings.Default.LastVersionCheckDate = DateTime.Now;
+                }
                 return needToCheck;
             }
         }
@@ -65,6 +68,7 @@ namespace LiveEventLogListener
             {
                 www.drarinia.co.uk.Version.VersionCheckWebService service = new LiveEventLogListener.www.drarinia.co.uk.Version.VersionCheckWebService();
                 www.drarinia.co.uk.Version.Version currentVersionString = service.Latest();
+                service.Dispose();
                 // Throws if the service text is not a valid version string.
                 return new Version(currentVersionString.ToString());
             }

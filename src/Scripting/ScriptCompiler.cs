@@ -66,7 +66,12 @@ namespace LiveEventLogListener.Scripting
             {
                 foreach (CompilerError e in r.Errors)
                 {
-                    
+                    // Warnings pass; the first error is thrown, so a script that does not compile
+                    // is not taken for one that did.
+                    if (!e.IsWarning)
+                    {
+                        throw new ArgumentException(e.ToString(), "ScriptSource");
+                    }
                 }
             }
         }

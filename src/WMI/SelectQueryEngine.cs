@@ -45,10 +45,12 @@ namespace LiveEventLogListener.WMI
 
             SelectQuery WQLQuery = new SelectQuery(Query);
             ManagementObjectSearcher Searcher = new ManagementObjectSearcher(Machine.Scope, WQLQuery);
+            ManagementObjectCollection Objects = null;
 
             try
             {
-                foreach ( ManagementObject Object in Searcher.Get() )
+                Objects = Searcher.Get();
+                foreach ( ManagementObject Object in Objects )
                 {
                     // Columns are taken from the first returned object only, so a query with no
                     // matches returns a table with no columns.
@@ -95,6 +97,11 @@ namespace LiveEventLogListener.WMI
                 // so a multi-machine query reports which host failed.
                 throw new SelectQueryException("Failed to Query machine " + Machine.Name, ex);
             }
+            finally
+            {
+                if ( null != Objects ) { Objects.Dispose(); }
+                Searcher.Dispose();
+            }
             return ret;
         }
 
@@ -105,7 +112,8 @@ namespace LiveEventLogListener.WMI
         public static void WriteTo(ManagementObjectSearcher searcher, XmlWriter writer)
         {
             writer.WriteStartElement("Results");
-            foreach ( ManagementObject Object in searcher.Get() )
+            ManagementObjectCollection Objects = searcher.Get();
+            foreach ( ManagementObject Object in Objects )
             {
                 writer.WriteStartElement("Result");
                 foreach ( PropertyData Data in Object.Properties )
@@ -114,12 +122,13 @@ namespace LiveEventLogListener.WMI
                     { continue; }
 
                     // Array properties get a values wrapper with one add per element, each
-                    // repeating the property name.
+                    // repeating the property name; a null array gives an empty wrapper, and a null
+                    // value an empty add.
                     if ( Data.IsArray )
                     {
                         writer.WriteStartElement("values");
 
-                        foreach ( object O in (System.Collections.IEnumerable)Data.Value )
+                        foreach ( object O in (System.Collections.IEnumerable)Data.Value ?? new object[0] )
                         {
                             writer.WriteStartElement("add");
                             writer.WriteAttributeString("name", Data.Name);
@@ -132,13 +141,14 @@ namespace LiveEventLogListener.WMI
                     {
                         writer.WriteStartElement("add");
                         writer.WriteAttributeString("name", Data.Name);
-                        writer.WriteValue(Data.Value);
+                        writer.WriteValue(Data.Value ?? string.Empty);
                         writer.WriteEndElement();
                     }
 
                 }
                 writer.WriteEndElement();
             }
+            Objects.Dispose();
             writer.WriteEndElement();
         }
     }

@@ -26,7 +26,8 @@ namespace LiveEventLogListener.WMI
                 // enumerated.
                 WqlObjectQuery query = new WqlObjectQuery("select * from meta_class");
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(query);
-                foreach (ManagementClass wmiClass in searcher.Get())
+                ManagementObjectCollection classes = searcher.Get();
+                foreach (ManagementClass wmiClass in classes)
                 {
                     // The prefix check is case-sensitive, so a name starting with another casing
                     // is dropped.
@@ -34,7 +35,10 @@ namespace LiveEventLogListener.WMI
                     {
                         Add(wmiClass.ClassPath.ClassName);
                     }
+                    wmiClass.Dispose();
                 }
+                classes.Dispose();
+                searcher.Dispose();
             }
         }
         public static WMIAutoCompleteSource CreateInstance()
@@ -59,6 +63,7 @@ namespace LiveEventLogListener.WMI
             {
                 wmi.Add(prop.Name);
             }
+            wmiClass.Dispose();
             // Add throws if another thread cached the same name after the ContainsKey check.
             Instances.Columns.Add(className, wmi);
             return wmi;

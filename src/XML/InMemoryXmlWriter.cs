@@ -5,11 +5,12 @@ namespace LiveEventLogListener.XML
 {
     public class InMemoryXMLWriter : XmlTextWriter
     {
-        private StringWriter _sw;
+        private TextWriter _sw;
 
         public InMemoryXMLWriter(TextWriter writer)
             : base(writer)
         {
+            _sw = writer;
         }
 
         private InMemoryXMLWriter()
@@ -23,7 +24,8 @@ namespace LiveEventLogListener.XML
         }
 
         /// <summary>
-        /// Only this factory sets _sw, which ToString returns the text of, so build instances here.
+        /// ToString returns the text of the writer written to; only a string writer, as this factory
+        /// gives, holds the text itself.
         /// </summary>
         public static InMemoryXMLWriter CreateInstance()
         {

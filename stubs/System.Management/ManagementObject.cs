@@ -1,5 +1,6 @@
 // Stand-in for System.Management (WMI), which this machine lacks: WMI objects and classes with their
-// properties, each property carrying the class that declares it (its origin).
+// properties, each property carrying the class that declares it (its origin). Searchers, objects and
+// collections are disposable as WMI's are, and hold nothing to release.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -41,7 +42,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementBaseObject
+    public class ManagementBaseObject : ComponentModel.Component
     {
         private PropertyDataCollection properties;
 
@@ -98,7 +99,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementBaseObject> items;
 
@@ -111,9 +112,13 @@ namespace System.Management
         {
             return items.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : ComponentModel.Component
     {
         private readonly ManagementScope scope;
         private readonly ObjectQuery query;

@@ -197,6 +197,9 @@ namespace LiveEventLogListener.Tests
                 ListViewItem error = All<ListBase>(f.compilerErrorList1).Single().Items.Cast<ListViewItem>().Single();
                 Assert.Equal("2", error.Text);
                 Assert.Contains("x", error.SubItems[1].Text);
+
+                // Compile and Execute reports the same error instead of passing it over.
+                Assert.Contains("x", Assert.Throws<ArgumentException>(() => Scripting.ScriptCompiler.CompileAndExecute(f.tbSource.Text, null)).Message);
             }
         }
 

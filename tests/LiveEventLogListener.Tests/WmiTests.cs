@@ -2,8 +2,11 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
+using System.Management;
 using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 using LiveEventLogListener.UI;
 using LiveEventLogListener.WMI;
 using LiveEventLogListener.WMI.Exceptions;
@@ -90,6 +93,33 @@ namespace LiveEventLogListener.Tests
             Assert.False(machine.IsLocal);
             Assert.Contains("unreachable-server", e.Message);
             Assert.IsType<COMException>(e.InnerException);
+        }
+
+        [Fact]
+        public void WriteToWritesAnEmptyAddForANullValue()
+        {
+            string proxy = Environment.GetEnvironmentVariable("http_proxy"), proxyUpper = Environment.GetEnvironmentVariable("HTTP_PROXY");
+            StringBuilder xml = new StringBuilder();
+            try
+            {
+                // Without a proxy Win32_Proxy's ProxyServer is null.
+                Environment.SetEnvironmentVariable("http_proxy", null);
+                Environment.SetEnvironmentVariable("HTTP_PROXY", null);
+                using (XmlWriter writer = XmlWriter.Create(xml))
+                {
+                    SelectQueryEngine.WriteTo(new ManagementObjectSearcher(new SelectQuery("select ProxyServer, ServerName from Win32_Proxy")), writer);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("http_proxy", proxy);
+                Environment.SetEnvironmentVariable("HTTP_PROXY", proxyUpper);
+            }
+            XmlDocument d = new XmlDocument();
+            d.LoadXml(xml.ToString());
+
+            Assert.Equal("", d.SelectSingleNode("/Results/Result/add[@name='ProxyServer']").InnerText);
+            Assert.Equal(Environment.MachineName, d.SelectSingleNode("/Results/Result/add[@name='ServerName']").InnerText);
         }
     }
 }
