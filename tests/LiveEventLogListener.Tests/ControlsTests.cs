@@ -75,6 +75,31 @@ namespace LiveEventLogListener.Tests
             Assert.Equal(new[] { "Error", "Warning" }, rows.Items.Cast<ListViewItem>().Select(i => i.Group.Header));
         }
 
+        [Fact]
+        public void SearchingAgainOrAfterAnEmptyPatternRegroupsEveryItem()
+        {
+            // The program turns visual styles on, and Mono's list shows groups only with them.
+            Application.EnableVisualStyles();
+            using (Form f = new Form())
+            {
+                UnifiedSharePointList list = new UnifiedSharePointList { Dock = DockStyle.Fill };
+                f.Controls.Add(list);
+                f.Show();
+                ListBase rows = ListOf(list);
+                for (int n = 1; n <= 12; n++)
+                    list.Add(new EventLogEntryData { Message = "entry " + n, Source = "s", Category = "(0)", MachineName = ".", UserName = "" });
+
+                foreach (string pattern in new[] { "entry", "2", "", "entry 1" })
+                {
+                    rows.findByRegex(pattern);
+                    // The list is laid out when it is painted.
+                    for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                }
+
+                Assert.Equal(new[] { "entry 1", "entry 10", "entry 11", "entry 12" }, rows.Groups["Matched"].Items.Cast<ListViewItem>().Select(i => ((EventLogEntryData)i.Tag).Message));
+            }
+        }
+
         class SearchedList : ListBase
         {
             public SearchedList(params string[] found) { _foundItems.AddRange(found.Select(t => new ListViewItem(t))); }

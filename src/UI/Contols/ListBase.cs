@@ -227,8 +227,9 @@ namespace LiveEventLogListener.UI.Contols
             groupsTable.Values.CopyTo(groups, 0);
 
             Array.Sort(groups, new ListViewGroupSorter(this.Sorting));
-            // Clearing the groups drops every item's group membership, so the loop below must
-            // reassign each item.
+            // Clearing the groups and their items drops every item's group membership, so the loop
+            // below must reassign each item.
+            foreach (ListViewGroup g in this.Groups) g.Items.Clear();
             this.Groups.Clear();
             this.Groups.AddRange(groups);
 
@@ -337,6 +338,7 @@ namespace LiveEventLogListener.UI.Contols
                     // In normal mode the Matched and Not Matched groups are removed, so items fall
                     // back to having no group.
                     this.ShowGroups = false;
+                    foreach (ListViewGroup g in this.Groups) g.Items.Clear();
                     this.Groups.Clear();
                 }
             }
@@ -374,8 +376,9 @@ namespace LiveEventLogListener.UI.Contols
 
                 ListViewGroup foundGroup = new ListViewGroup("Matched", "Matched");
                 ListViewGroup notFoundGroup = new ListViewGroup("NotMatched", "Not Matched");
-                // The search groups replace any column grouping, and the cached column groups are
-                // not restored afterwards.
+                // The search groups replace any column grouping, whose groups give up their items,
+                // and the cached column groups are not restored afterwards.
+                foreach (ListViewGroup g in this.Groups) g.Items.Clear();
                 this.Groups.Clear();
                 this.ShowGroups = true;
                 this.Groups.Add(foundGroup);
