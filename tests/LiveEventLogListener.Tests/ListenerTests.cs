@@ -45,6 +45,16 @@ namespace LiveEventLogListener.Tests
             return heard;
         }
 
+        /// <summary>What Spool does once its save dialog is answered.</summary>
+        internal static void Spool(frmControllerUI ui, string file)
+        {
+            var spool = new XMLEventLogWriter(file);
+            spool.WriteStartDocument();
+            spool.WriteStartElement("entries");
+            typeof(frmControllerUI).GetField("_xmlEventLog", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, spool);
+            typeof(frmControllerUI).GetField("_updateLogFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, true);
+        }
+
         private static void WaitFor(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
@@ -74,12 +84,7 @@ namespace LiveEventLogListener.Tests
                     // Exit ends the message loop as it does in the program, so it runs inside one.
                     ui.Shown += delegate
                     {
-                        // What Spool does once its save dialog is answered.
-                        var spool = new XMLEventLogWriter(file);
-                        spool.WriteStartDocument();
-                        spool.WriteStartElement("entries");
-                        typeof(frmControllerUI).GetField("_xmlEventLog", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, spool);
-                        typeof(frmControllerUI).GetField("_updateLogFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, true);
+                        Spool(ui, file);
 
                         Program.Controller.AddEventLogListener("Application", ".", true);
                         message = WriteEvent();

@@ -6,7 +6,6 @@ using System.Xml;
 using LiveEventLogListener.Listeners.EventLog;
 using LiveEventLogListener.UI;
 using LiveEventLogListener.UI.Contols;
-using LiveEventLogListener.XML;
 using Xunit;
 
 namespace LiveEventLogListener.Tests
@@ -73,12 +72,7 @@ namespace LiveEventLogListener.Tests
                 {
                     ui.Shown += delegate
                     {
-                        // What Spool does once its save dialog is answered.
-                        XMLEventLogWriter spool = new XMLEventLogWriter(file);
-                        spool.WriteStartDocument();
-                        spool.WriteStartElement("entries");
-                        typeof(frmControllerUI).GetField("_xmlEventLog", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, spool);
-                        typeof(frmControllerUI).GetField("_updateLogFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui, true);
+                        ListenerTests.Spool(ui, file);
                         ui.AddEntry(Entry("spooled"));
                         ui.Close();
                     };
