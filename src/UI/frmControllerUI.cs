@@ -432,7 +432,7 @@ namespace LiveEventLogListener.UI
         /// </summary>
         string GenerateStatusText()
         {
-            return string.Format("Monitoring {0} Event Logs \n {1} Message Received \n UI Output {2} \n Disk Output {3}\n", new object[] { this._controller.EventLogListeners.Count, this._controller.EventLogEventsRaised, this._updateList, this._updateLogFile });
+            return string.Format("Monitoring {0} Event Logs \n {1} Message Received \n UI Output {2} \n Disk Output {3}\n", this._controller.EventLogListeners.Count, this._controller.EventLogEventsRaised, this._updateList, this._updateLogFile);
         }
 
         delegate string generateMachineSummaryDelegate();
