@@ -295,9 +295,7 @@ namespace LiveEventLogListener.UI
                 {
                     this._log.WriteEntry(COMPONENT_NAME + "AddEntry(ULSLogEntry).Invoke Required");
 
-                    AddULSLogEntry a = new AddULSLogEntry(AddEntry);
-
-                    this.Invoke(a, e);
+                    this.Invoke(new AddULSLogEntry(AddEntry), e);
                 }
                 else
                 {
@@ -347,8 +345,7 @@ namespace LiveEventLogListener.UI
             {
                 if (this.InvokeRequired)
                 {
-                    generateMachineSummaryDelegate m = new generateMachineSummaryDelegate(generateMachineSummary);
-                    return (string)this.Invoke (m);    
+                    return (string)this.Invoke(new generateMachineSummaryDelegate(generateMachineSummary));
                 }
 
                 StringBuilder sb = new StringBuilder();
@@ -446,8 +443,7 @@ namespace LiveEventLogListener.UI
             if (this.InvokeRequired)
             {
 
-                MethodInvoker d = new MethodInvoker(updateStatusStrip);
-                this.Invoke(d);
+                this.Invoke(new MethodInvoker(updateStatusStrip));
 
 
             }
