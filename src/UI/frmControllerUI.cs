@@ -696,7 +696,7 @@ namespace LiveEventLogListener.UI
                             
                             try
                             {
-                                string loLocation;
+                                string logLocation;
 
                                 _controller.AddEventLogListener("Application", name, true);
                                 this._log.WriteEntry("Added Application Log Listener");
@@ -709,9 +709,9 @@ namespace LiveEventLogListener.UI
                                 _controller.AddEventLogListener("System", name,true);
                                 this._log.WriteEntry("Added System Log Listener");
 
-                                    loLocation = Listeners.ULSLog.ULSLogHelper.getLogLocation();
+                                    logLocation = Listeners.ULSLog.ULSLogHelper.getLogLocation();
 
-                                   this._controller.AddLogFileListener(loLocation,name,true);
+                                   this._controller.AddLogFileListener(logLocation,name,true);
                                     this._log.WriteEntry("Added ULS Log Listener");                     
 
                                     // Runs after each server that succeeds, so Pause and Spool
