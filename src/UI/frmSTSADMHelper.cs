@@ -48,7 +48,7 @@ namespace LiveEventLogListener.UI
             /// <summary>
             /// Read live from the text box, so it reflects edits made after construction.
             /// </summary>
-            public string AgrumentValue
+            public string ArgumentValue
             {
                 get { return tbValue.Text; }
             }
