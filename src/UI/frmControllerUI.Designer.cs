@@ -35,7 +35,7 @@ namespace LiveEventLogListener.UI
             this.uLSLogFileParserToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_Windows_SharePointEventLogParser = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
-            this.ts_Windows_STAADMNHelper = new System.Windows.Forms.ToolStripMenuItem();
+            this.ts_Windows_STSADMHelper = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.SharePointTopologyDiscoveryWizardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -210,7 +210,7 @@ namespace LiveEventLogListener.UI
             this.uLSLogFileParserToolStripMenuItem,
             this.tsm_Windows_SharePointEventLogParser,
             this.toolStripSeparator12,
-            this.ts_Windows_STAADMNHelper,
+            this.ts_Windows_STSADMHelper,
             this.toolStripSeparator2,
             this.SharePointTopologyDiscoveryWizardToolStripMenuItem,
             this.toolStripMenuItem2,
@@ -271,14 +271,14 @@ namespace LiveEventLogListener.UI
             this.toolStripSeparator12.Name = "toolStripSeparator12";
             this.toolStripSeparator12.Size = new System.Drawing.Size(348, 6);
             // 
-            // ts_Windows_STAADMNHelper
+            // ts_Windows_STSADMHelper
             // 
-            this.ts_Windows_STAADMNHelper.Image = global::LiveEventLogListener.Properties.Resources.component_new;
-            this.ts_Windows_STAADMNHelper.Name = "ts_Windows_STAADMNHelper";
-            this.ts_Windows_STAADMNHelper.Size = new System.Drawing.Size(351, 22);
-            this.ts_Windows_STAADMNHelper.Text = "STSADM Helper";
-            this.ts_Windows_STAADMNHelper.ToolTipText = "Shows the STSADM Helper Window";
-            this.ts_Windows_STAADMNHelper.Click += new System.EventHandler(this.ts_Windows_STAADMNHelper_Click);
+            this.ts_Windows_STSADMHelper.Image = global::LiveEventLogListener.Properties.Resources.component_new;
+            this.ts_Windows_STSADMHelper.Name = "ts_Windows_STSADMHelper";
+            this.ts_Windows_STSADMHelper.Size = new System.Drawing.Size(351, 22);
+            this.ts_Windows_STSADMHelper.Text = "STSADM Helper";
+            this.ts_Windows_STSADMHelper.ToolTipText = "Shows the STSADM Helper Window";
+            this.ts_Windows_STSADMHelper.Click += new System.EventHandler(this.ts_Windows_STSADMHelper_Click);
             // 
             // toolStripSeparator2
             // 
@@ -889,7 +889,7 @@ namespace LiveEventLogListener.UI
         private System.Windows.Forms.ToolStripMenuItem applicationLogToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tsm_Windows_SharePointEventLogParser;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
-        private System.Windows.Forms.ToolStripMenuItem ts_Windows_STAADMNHelper;
+        private System.Windows.Forms.ToolStripMenuItem ts_Windows_STSADMHelper;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
         private System.Windows.Forms.Timer timer_Flash;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;

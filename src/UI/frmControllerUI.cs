@@ -927,7 +927,7 @@ namespace LiveEventLogListener.UI
             new LiveEventLogListener.SharePoint.Logging.EventLogParser.UI.frmSharePointEventLogParser().Show();
         }
 
-        private void ts_Windows_STAADMNHelper_Click(object sender, EventArgs e)
+        private void ts_Windows_STSADMHelper_Click(object sender, EventArgs e)
         {
             new LiveEventLogListener.UI.frmSTSADMHelper().Show();
         }
