@@ -295,9 +295,7 @@ namespace LiveEventLogListener.UI
                 {
                     this._log.WriteEntry(COMPONENT_NAME + "AddEntry(ULSLogEntry).Invoke Required");
 
-                    AddULSLogEntry a = new AddULSLogEntry(AddEntry);
-
-                    this.Invoke(a, e);
+                    this.Invoke(new AddULSLogEntry(AddEntry), e);
                 }
                 else
                 {
@@ -347,8 +345,7 @@ namespace LiveEventLogListener.UI
             {
                 if (this.InvokeRequired)
                 {
-                    generateMachineSummaryDelegate m = new generateMachineSummaryDelegate(generateMachineSummary);
-                    return (string)this.Invoke (m);    
+                    return (string)this.Invoke(new generateMachineSummaryDelegate(generateMachineSummary));
                 }
 
                 StringBuilder sb = new StringBuilder();
@@ -432,7 +429,7 @@ namespace LiveEventLogListener.UI
         /// </summary>
         string GenerateStatusText()
         {
-            return string.Format("Monitoring {0} Event Logs \n {1} Message Received \n UI Output {2} \n Disk Output {3}\n", new object[] { this._controller.EventLogListeners.Count, this._controller.EventLogEventsRaised, this._updateList, this._updateLogFile });
+            return string.Format("Monitoring {0} Event Logs \n {1} Message Received \n UI Output {2} \n Disk Output {3}\n", this._controller.EventLogListeners.Count, this._controller.EventLogEventsRaised, this._updateList, this._updateLogFile);
         }
 
         delegate string generateMachineSummaryDelegate();
@@ -446,8 +443,7 @@ namespace LiveEventLogListener.UI
             if (this.InvokeRequired)
             {
 
-                MethodInvoker d = new MethodInvoker(updateStatusStrip);
-                this.Invoke(d);
+                this.Invoke(new MethodInvoker(updateStatusStrip));
 
 
             }
@@ -700,7 +696,7 @@ namespace LiveEventLogListener.UI
                             
                             try
                             {
-                                string loLocation;
+                                string logLocation;
 
                                 _controller.AddEventLogListener("Application", name, true);
                                 this._log.WriteEntry("Added Application Log Listener");
@@ -713,9 +709,9 @@ namespace LiveEventLogListener.UI
                                 _controller.AddEventLogListener("System", name,true);
                                 this._log.WriteEntry("Added System Log Listener");
 
-                                    loLocation = Listeners.ULSLog.ULSLogHelper.getLogLocation();
+                                    logLocation = Listeners.ULSLog.ULSLogHelper.getLogLocation();
 
-                                   this._controller.AddLogFileListener(loLocation,name,true);
+                                   this._controller.AddLogFileListener(logLocation,name,true);
                                     this._log.WriteEntry("Added ULS Log Listener");                     
 
                                     // Runs after each server that succeeds, so Pause and Spool
@@ -931,7 +927,7 @@ namespace LiveEventLogListener.UI
             new LiveEventLogListener.SharePoint.Logging.EventLogParser.UI.frmSharePointEventLogParser().Show();
         }
 
-        private void ts_Windows_STAADMNHelper_Click(object sender, EventArgs e)
+        private void ts_Windows_STSADMHelper_Click(object sender, EventArgs e)
         {
             new LiveEventLogListener.UI.frmSTSADMHelper().Show();
         }
