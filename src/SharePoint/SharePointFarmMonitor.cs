@@ -22,8 +22,8 @@ namespace LiveEventLogListener.SharePoint
 		{
 			SharePointFarmMonitor.FarmChangedEventArgs args = new SharePointFarmMonitor.FarmChangedEventArgs();
 			args.which = FarmChangedEventArgs.ChangeType.Restored;
-			if (null != am)
-				am(_localFarm, args);
+			if (null != FarmChangedEvent)
+				FarmChangedEvent(_localFarm, args);
 		}
 
 		private static void SPFarm_ObjectDeleted(object sender, SPConfigurationChangeEventArgs e)
@@ -31,8 +31,8 @@ namespace LiveEventLogListener.SharePoint
 			SharePointFarmMonitor.FarmChangedEventArgs args = new SharePointFarmMonitor.FarmChangedEventArgs();
 			args.which = FarmChangedEventArgs.ChangeType.Deleted;
 			args.objectID = e.ObjectId;
-			if (null != am)
-				am(_localFarm, args);
+			if (null != FarmChangedEvent)
+				FarmChangedEvent(_localFarm, args);
 		}
 
 		private static void SPFarm_ObjectCreated(object sender, SPConfigurationChangeEventArgs e)
@@ -40,8 +40,8 @@ namespace LiveEventLogListener.SharePoint
 			SharePointFarmMonitor.FarmChangedEventArgs args = new SharePointFarmMonitor.FarmChangedEventArgs();
 			args.which = FarmChangedEventArgs.ChangeType.Created;
 			args.objectID = e.ObjectId;
-			if (null != am)
-				am(_localFarm, args);
+			if (null != FarmChangedEvent)
+				FarmChangedEvent(_localFarm, args);
 
 		}
 
@@ -49,8 +49,8 @@ namespace LiveEventLogListener.SharePoint
 		{
 			SharePointFarmMonitor.FarmChangedEventArgs args = new SharePointFarmMonitor.FarmChangedEventArgs();
 			args.objectID = e.ObjectId;
-			if (null != am)
-				am(_localFarm, args);
+			if (null != FarmChangedEvent)
+				FarmChangedEvent(_localFarm, args);
 		}
 
 		#endregion
@@ -88,7 +88,7 @@ namespace LiveEventLogListener.SharePoint
 
 		public delegate void FarmChangedEventHandler(object sender, FarmChangedEventArgs e);
 
-		private static FarmChangedEventHandler am;
+		private static FarmChangedEventHandler FarmChangedEvent;
 
 		public static event FarmChangedEventHandler FarmChanged
 		{
@@ -97,13 +97,13 @@ namespace LiveEventLogListener.SharePoint
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				am += value;
+				FarmChangedEvent += value;
 			}
 
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				am -= value;
+				FarmChangedEvent -= value;
 			}
 
 		}
