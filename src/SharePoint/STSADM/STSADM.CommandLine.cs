@@ -51,7 +51,7 @@ namespace LiveEventLogListener.SharePoint.STSADM
         // Set when the output's end (a null line) has arrived.
         private readonly System.Threading.ManualResetEvent _outputEnded = new System.Threading.ManualResetEvent(false);
 
-        private static readonly string _pathToSDSAdMN = Properties.Settings.Default.STSADMPath;
+        private static readonly string _pathToSTSADM = Properties.Settings.Default.STSADMPath;
 
         public STSADMCommandRunner(string processName, string arguments, bool visible)
         {
@@ -166,7 +166,7 @@ namespace LiveEventLogListener.SharePoint.STSADM
 
         private static string getSTSADMCommandlineForCommand(string command)
         {
-            return _pathToSDSAdMN + command;
+            return _pathToSTSADM + command;
         }
 
         /// <summary>

@@ -13,13 +13,13 @@ namespace LiveEventLogListener.Sharepoint.STSADMN
         /// <summary>
         /// A fixed install path; CanStart returns false when the tool is not there.
         /// </summary>
-        private static readonly string _pathToSDSAdMN = @"c:\Program Files\Common Files\Microsoft Shared\web server extensions\12\bin\stsadm.exe";
+        private static readonly string _pathToSTSADM = @"c:\Program Files\Common Files\Microsoft Shared\web server extensions\12\bin\stsadm.exe";
        
         private static string getSTSADMNCommandlineForCommand(string command)
         {
             // The command text is appended to the path with no separator; callers pass an empty
             // string, so only the executable path is returned.
-            return _pathToSDSAdMN + command;
+            return _pathToSTSADM + command;
         }
 
         public static STSADMNCommandRunner GetHelpForCommand(string command)
