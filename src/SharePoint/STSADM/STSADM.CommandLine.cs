@@ -96,7 +96,6 @@ namespace LiveEventLogListener.SharePoint.STSADM
 
         public void ExecuteProcess(bool waitForExit)
         {
-            string er;
             if (CanStart)
             {
                 try
@@ -110,8 +109,7 @@ namespace LiveEventLogListener.SharePoint.STSADM
                     // Standard error is read synchronously to its end before any wait, so a child
                     // that fills that pipe is not left blocked; this call blocks until the process
                     // closes that stream, even when waitForExit is false.
-                    er = process.StandardError.ReadToEnd();
-                    _returnValue.Error = er;
+                    _returnValue.Error = process.StandardError.ReadToEnd();
 
                     if(waitForExit) process.WaitForExit();
                 }
