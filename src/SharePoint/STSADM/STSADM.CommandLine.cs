@@ -145,9 +145,9 @@ namespace LiveEventLogListener.SharePoint.STSADM
                 this._returnValue.ExitTime = process.ExitTime;
                 if (null != ProcessExited)
                 {
-                    ProcessExetedEventArgs _e = new ProcessExetedEventArgs();
-                    _e.Data = this.Result;
-                    this.ProcessExited(this, _e);
+                    ProcessExetedEventArgs args = new ProcessExetedEventArgs();
+                    args.Data = this.Result;
+                    this.ProcessExited(this, args);
                 }
                 else
                 {
