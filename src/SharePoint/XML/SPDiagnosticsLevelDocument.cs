@@ -54,7 +54,7 @@ namespace LiveEventLogListener.SharePoint.XML
             #endregion
 
             #region class variables
-            SPDiagnosticsLevelsElement _e;
+            SPDiagnosticsLevelsElement _diagnosticsLevels;
             #endregion
 
             /// <summary>
@@ -68,7 +68,7 @@ namespace LiveEventLogListener.SharePoint.XML
                 // Selects the first direct child named DiagnosticsLevels. The document must
                 // contain one, or the parse below fails on a null element.
                 XmlElement levelsElement = (XmlElement)e.SelectSingleNode(SPDiagnosticsLevelDocument.SPDiagnosticsLevelsElement.ELEMENT_NAME);
-                o._e = SPDiagnosticsLevelDocument.SPDiagnosticsLevelsElement.Parse(levelsElement);
+                o._diagnosticsLevels = SPDiagnosticsLevelDocument.SPDiagnosticsLevelsElement.Parse(levelsElement);
                 return o;
             }
 
@@ -80,7 +80,7 @@ namespace LiveEventLogListener.SharePoint.XML
             {
                 get
                 {
-                    return this._e;
+                    return this._diagnosticsLevels;
                 }	
             }
 
