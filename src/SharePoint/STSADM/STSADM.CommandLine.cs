@@ -51,7 +51,7 @@ namespace LiveEventLogListener.SharePoint.STSADM
         // Set when the output's end (a null line) has arrived.
         private readonly System.Threading.ManualResetEvent _outputEnded = new System.Threading.ManualResetEvent(false);
 
-        private static readonly string _pathToSDSAdMN = Properties.Settings.Default.STSADMPath;
+        private static readonly string _pathToSTSADM = Properties.Settings.Default.STSADMPath;
 
         public STSADMCommandRunner(string processName, string arguments, bool visible)
         {
@@ -96,7 +96,6 @@ namespace LiveEventLogListener.SharePoint.STSADM
 
         public void ExecuteProcess(bool waitForExit)
         {
-            string er;
             if (CanStart)
             {
                 try
@@ -110,8 +109,7 @@ namespace LiveEventLogListener.SharePoint.STSADM
                     // Standard error is read synchronously to its end before any wait, so a child
                     // that fills that pipe is not left blocked; this call blocks until the process
                     // closes that stream, even when waitForExit is false.
-                    er = process.StandardError.ReadToEnd();
-                    _returnValue.Error = er;
+                    _returnValue.Error = process.StandardError.ReadToEnd();
 
                     if(waitForExit) process.WaitForExit();
                 }
@@ -147,9 +145,9 @@ namespace LiveEventLogListener.SharePoint.STSADM
                 this._returnValue.ExitTime = process.ExitTime;
                 if (null != ProcessExited)
                 {
-                    ProcessExetedEventArgs _e = new ProcessExetedEventArgs();
-                    _e.Data = this.Result;
-                    this.ProcessExited(this, _e);
+                    ProcessExetedEventArgs args = new ProcessExetedEventArgs();
+                    args.Data = this.Result;
+                    this.ProcessExited(this, args);
                 }
                 else
                 {
@@ -166,7 +164,7 @@ namespace LiveEventLogListener.SharePoint.STSADM
 
         private static string getSTSADMCommandlineForCommand(string command)
         {
-            return _pathToSDSAdMN + command;
+            return _pathToSTSADM + command;
         }
 
         /// <summary>
