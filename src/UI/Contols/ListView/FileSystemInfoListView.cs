@@ -14,7 +14,7 @@ namespace LiveEventLogListener.UI.Contols.ListView
         public const string FILE_PATTERN_ALL = "*.*";
         public const string FILE_PATTERN_TEXT_FILES = "*.TXT";
         public const string FILE_PATTERN_XML = "*.XML";
-        protected string _fileFiler = "*.*";
+        protected string _fileFiler = FILE_PATTERN_ALL;
         protected Range _fileSizeRange = Range.Default;
         protected DateRange _fileDateRange = DateRange.Default;
 
