@@ -58,7 +58,7 @@ namespace LiveEventLogListener.UI.Contols
         {
             get
             {
-                // Reads SelectedFile, which is not declared in this part of the class.
+                // Derived from the list view's selection, read through SelectedFile.
                 return (null != this.SelectedFile);
             }
         }
