@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using System.Collections;
 using System.Text.RegularExpressions;
 
 namespace LiveEventLogListener.UI.Contols
@@ -390,18 +389,7 @@ namespace LiveEventLogListener.UI.Contols
                 Regex reg = new Regex(regex, RegexOptions.Compiled);
                 this.BeginUpdate();
 
-                IEnumerable items;
-
-                if (this.VirtualMode)
-                {
-                    items = this.Items;
-                }
-                else
-                {
-                    items = Items;
-                }
-
-                foreach (ListViewItem item in items)
+                foreach (ListViewItem item in Items)
                 {
                     // Every item is deselected first, so after the search the selection is exactly
                     // the set of matching items.
