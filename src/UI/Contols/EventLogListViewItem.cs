@@ -30,19 +30,17 @@ namespace LiveEventLogListener.UI.Contols {
         /// Add the sub items and populate the item with data from the EventLogEntryData Entry
         /// </summary>
         private void p_AddSubItems() {
-            ListViewItem lvi = this;
-
             // Sub item order is column order: category, type, instance id, message, source, time
             // generated, time written, user, machine. Keep it in step with the list's columns.
-            lvi.SubItems.Add(e.Category);
-            lvi.SubItems.Add(e.EntryType.ToString());
-            lvi.SubItems.Add(e.InstanceId.ToString());
-            lvi.SubItems.Add(e.Message);
-            lvi.SubItems.Add(e.Source);
-            lvi.SubItems.Add(e.TimeGenerated.ToString());
-            lvi.SubItems.Add(e.TimeWritten.ToString());
-            lvi.SubItems.Add(e.UserName);
-            lvi.SubItems.Add(e.MachineName);
+            this.SubItems.Add(e.Category);
+            this.SubItems.Add(e.EntryType.ToString());
+            this.SubItems.Add(e.InstanceId.ToString());
+            this.SubItems.Add(e.Message);
+            this.SubItems.Add(e.Source);
+            this.SubItems.Add(e.TimeGenerated.ToString());
+            this.SubItems.Add(e.TimeWritten.ToString());
+            this.SubItems.Add(e.UserName);
+            this.SubItems.Add(e.MachineName);
 
             string event_url = "http://go.microsoft.com/fwlink/events.asp?EvtSrc={0}&EvtCat={1}&EvtID={2}&EvtCatID={3}&EvtType={4}&EvtTypeID={5}&EvtRptTime={6}&CoName={7}&ProdName={8}&ProdVer={9}&FileName={10}";
             string url;
@@ -65,18 +63,18 @@ namespace LiveEventLogListener.UI.Contols {
 
             // Name holds the help link, so two entries whose fields match end up with the same
             // Name.
-            lvi.Name =
+            this.Name =
                 url;
-            lvi.ToolTipText = e.Message;
-            lvi.Tag = e;
+            this.ToolTipText = e.Message;
+            this.Tag = e;
 
             // ColorItems is read once, when the item is built. Changing it later does not recolour
             // items that already exist.
             if (EventLogListViewItem.ColorItems) {
-                lvi.BackColor = EventLogList.getListItemBackColour(e);
-                lvi.ForeColor = EventLogList.getListItemForeColour(e);
+                this.BackColor = EventLogList.getListItemBackColour(e);
+                this.ForeColor = EventLogList.getListItemForeColour(e);
 
-                lvi.ImageIndex = EventLogList.getListItemImage(e);
+                this.ImageIndex = EventLogList.getListItemImage(e);
             }
         }
     }
