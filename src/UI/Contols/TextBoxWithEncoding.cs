@@ -16,14 +16,12 @@ namespace LiveEventLogListener.UI.Contols
 
 		public byte[] GetCurrentTextAsByte()
 		{
-			byte[] ret = _currentEncoding.GetBytes(Text);
-			return ret;
+			return _currentEncoding.GetBytes(Text);
 		}
 
 		public string GetTextForEncoding(Encoding newEncoding)
 		{
-			string ret = newEncoding.GetString(GetCurrentTextAsByte());
-			return ret;
+			return newEncoding.GetString(GetCurrentTextAsByte());
 		}
 
 		/// <summary>
