@@ -12,14 +12,11 @@ namespace LiveEventLogListener.UI.Contols.ToolStrips
             ToolStripDropDownButton rootItem = new ToolStripDropDownButton(Environment.MachineName);
             s.Items.Add(rootItem);
 
-            EventLog eventLog;
-            ToolStripItem menuLogItem;
             // GetEventLogs reads the local machine only; each log found adds one drop-down entry,
             // so no logs leaves the button with an empty list.
             foreach (EventLog el in EventLog.GetEventLogs())
             {
-                eventLog = el;
-                menuLogItem = rootItem.DropDownItems.Add(eventLog.LogDisplayName);
+                rootItem.DropDownItems.Add(el.LogDisplayName);
             }
         }
     }
