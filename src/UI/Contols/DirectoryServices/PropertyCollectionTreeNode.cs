@@ -21,12 +21,12 @@ namespace LiveEventLogListener.UI.Contols.DirectoryServices
             System.Collections.ICollection keys = _object.PropertyNames;
             foreach ( object key in keys )
             {
-                string Text = key.ToString();
-                TreeNode n = Nodes.Add(Text);
+                string name = key.ToString();
+                TreeNode n = Nodes.Add(name);
                 n.Tag = key;
                 // Each name node gets its value node as a child, so values stay hidden until the
                 // name node is expanded.
-                n.Nodes.Add(new PropertyValueCollectionTreeNode(_object[Text]));
+                n.Nodes.Add(new PropertyValueCollectionTreeNode(_object[name]));
 
             }
         }
