@@ -58,7 +58,7 @@ namespace LiveEventLogListener.UI.Contols.ListView.XML
             get
             {
                 // Requires a selected XMLTreeNode, so check HasSelectedNode first. The plain
-                // "Document" root is not an XMLTreeNode, and selecting it gives null here.
+                // "Document" root is not an XMLTreeNode, and selecting it makes this throw.
                 XmlNode node = (treeView1.SelectedNode as XMLTreeNode).Node;
                 return buildNodeXPath(node);
             }
