@@ -3,7 +3,7 @@ using LiveEventLogListener.Exceptions;
 
 namespace LiveEventLogListener.Sharepoint.STSADMN.Exceptions
 {
-    internal class ProcessExitUnhandledException : SharepointSpyExceptionBase
+    internal class ProcessExitUnhandledException : SharePointSpyExceptionBase
     {
         /// <summary>
         /// Wraps failures raised from the exit handler, keeping the original message.
