@@ -1,4 +1,4 @@
-namespace Help.Resources {
+namespace LiveEventLogListener.Help {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
