@@ -10,7 +10,7 @@ namespace LiveEventLogListener.WMI
 {
     internal static class SelectQueryEngine
     {
-        private const string BAD_NAMESPACE = @"CIM_ManagedSystemElement";
+        private const string EXCLUDED_ORIGIN_CLASS = @"CIM_ManagedSystemElement";
 
         /// <summary>
         /// Executes a WMI query as a DataTable being returned
@@ -61,7 +61,7 @@ namespace LiveEventLogListener.WMI
                             // Properties inherited from CIM_ManagedSystemElement are left out of
                             // the columns, and the same filter must apply when filling rows or the
                             // column lookup fails.
-                            if ( !Data.Origin.Equals(BAD_NAMESPACE,StringComparison.InvariantCultureIgnoreCase) )
+                            if ( !Data.Origin.Equals(EXCLUDED_ORIGIN_CLASS,StringComparison.InvariantCultureIgnoreCase) )
                             {
                                 ret.Columns.Add(Data.Name);
                             }
@@ -80,7 +80,7 @@ namespace LiveEventLogListener.WMI
                     ret.Rows.Add(Row);
                     foreach ( PropertyData Data in Object.Properties )
                     {
-                        if ( !Data.Origin.Equals(BAD_NAMESPACE, StringComparison.InvariantCultureIgnoreCase) )
+                        if ( !Data.Origin.Equals(EXCLUDED_ORIGIN_CLASS, StringComparison.InvariantCultureIgnoreCase) )
                         {
                             Row[Data.Name] = Data.Value;
                         }
@@ -118,7 +118,7 @@ namespace LiveEventLogListener.WMI
                 writer.WriteStartElement("Result");
                 foreach ( PropertyData Data in Object.Properties )
                 {
-                    if ( Data.Origin.Equals(BAD_NAMESPACE, StringComparison.InvariantCultureIgnoreCase) )
+                    if ( Data.Origin.Equals(EXCLUDED_ORIGIN_CLASS, StringComparison.InvariantCultureIgnoreCase) )
                     { continue; }
 
                     // Array properties get a values wrapper with one add per element, each
