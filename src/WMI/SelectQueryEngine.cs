@@ -25,9 +25,8 @@ namespace LiveEventLogListener.WMI
             DataTable ret = new DataTable();
             foreach ( WMIMachine Machine in Machines )
             {
-                DataTable Temp = ExecuteQuery(Query, Machine);
                 // Merging lets machines whose result columns differ still combine into one table.
-                DataTableDictionary.Merge(ret, Temp);
+                DataTableDictionary.Merge(ret, ExecuteQuery(Query, Machine));
             }
             return ret;
         }

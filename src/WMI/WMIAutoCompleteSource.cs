@@ -21,7 +21,6 @@ namespace LiveEventLogListener.WMI
         {
             if (populate)
             {
-                ManagementScope scope = new ManagementScope("root\\CIMV2");
                 // meta_class returns class definitions, not instances, so no objects are
                 // enumerated.
                 WqlObjectQuery query = new WqlObjectQuery("select * from meta_class");
