@@ -52,11 +52,9 @@ namespace LiveEventLogListener.Scripting
                 Params.ReferencedAssemblies.Add(Reference);
             }
 
-            CompilerResults Results;
             // Compile errors do not throw. They come back in Results.Errors, so callers must check
             // Errors.Count.
-            Results = Compiler.CompileAssemblyFromSource(Params, Source);
-            return Results;
+            return Compiler.CompileAssemblyFromSource(Params, Source);
         }
 
         public static void CompileAndExecute(string ScriptSource, string reference)

@@ -29,10 +29,7 @@ namespace LiveEventLogListener.XML
         /// </summary>
         public static InMemoryXMLWriter CreateInstance()
         {
-            StringWriter sw = new StringWriter();
-            InMemoryXMLWriter res = new InMemoryXMLWriter(sw);
-            res._sw = sw;
-            return res;
+            return new InMemoryXMLWriter(new StringWriter());
         }
     }
 }
