@@ -87,7 +87,6 @@ namespace LiveEventLogListener.Listeners
 			// Listeners are stopped first; Clear then disposes and removes them.
 			EnsureDisposable();
 
-			//erase all events
 			Clear();
 		}
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace LiveEventLogListener.Listeners.ULSLog
 {
     /// <summary>
-    /// Represents a collection of ULS log entries.
+    /// Represents a collection of ULS log files.
     /// </summary>
     public class ULSLogCollection : List<ULSLog>
     {
