@@ -67,10 +67,10 @@ namespace LiveEventLogListener
             get
             {
                 www.drarinia.co.uk.Version.VersionCheckWebService service = new LiveEventLogListener.www.drarinia.co.uk.Version.VersionCheckWebService();
-                www.drarinia.co.uk.Version.Version currentVersionString = service.Latest();
+                www.drarinia.co.uk.Version.Version latestVersion = service.Latest();
                 service.Dispose();
                 // Throws if the service text is not a valid version string.
-                return new Version(currentVersionString.ToString());
+                return new Version(latestVersion.ToString());
             }
         }
 
