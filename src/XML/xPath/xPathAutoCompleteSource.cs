@@ -6,12 +6,12 @@ namespace LiveEventLogListener.XML.xPath
     internal class xPathAutoCompleteSource : AutoCompleteStringCollection
     {
 
-        public xPathAutoCompleteSource(XmlDocument D)
+        public xPathAutoCompleteSource(XmlDocument document)
         {
-            getForNode(D.DocumentElement, "");
+            addNodePaths(document.DocumentElement, "");
         }
 
-        private void getAttributeName(XmlElement node, string prefix)
+        private void addAttributePaths(XmlElement node, string prefix)
         {
             foreach (XmlAttribute a in node.Attributes)
             {
@@ -19,20 +19,20 @@ namespace LiveEventLogListener.XML.xPath
             }
         }
 
-        private void getForNode(XmlElement node, string prefix)
+        private void addNodePaths(XmlElement node, string prefix)
         {
             // A document without a root element gives an empty list.
             if (null != node)
             {
                 string path = prefix + "/" + node.Name;
                 this.Add(path);
-                getAttributeName(node, path);
+                addAttributePaths(node, path);
                 foreach (XmlNode child in node.ChildNodes)
                 {
                     // Text, comment and other non-element children are skipped.
                     if (child.NodeType == XmlNodeType.Element)
                     {
-                        this.getForNode((XmlElement)child, path);
+                        this.addNodePaths((XmlElement)child, path);
                     }
                 }
             }
