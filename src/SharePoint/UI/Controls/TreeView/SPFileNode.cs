@@ -20,7 +20,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
       this.Nodes.Clear();
       // The single child holds the file's property table; clearing first keeps repeated expansion
       // from stacking copies.
-      this.Nodes.Add((System.Windows.Forms.TreeNode) new HashtableNode(this._SharePointObject.Properties));
+      this.Nodes.Add(new HashtableNode(this._SharePointObject.Properties));
     }
   }
 }

@@ -21,9 +21,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
     public override void ShowChildren()
     {
       this.Nodes.Clear();
-      // Each element is cast to a form while walking the non-generic enumerable.
-      foreach (SPForm spForm in (System.Collections.IEnumerable) this._SharePointObject)
-        this.Nodes.Add((TreeNode) new SPFormNode(spForm));
+      foreach (SPForm spForm in this._SharePointObject)
+        this.Nodes.Add(new SPFormNode(spForm));
     }
   }
 }

@@ -21,8 +21,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
       // Clearing first lets the node be expanded again without doubling its children; each call
       // rebuilds them from the live collection.
       this.Nodes.Clear();
-      foreach (SPJobDefinition job in (SPPersistedObjectCollection<SPJobDefinition>) this._SharePointObject)
-        this.Nodes.Add((System.Windows.Forms.TreeNode) new SPJobDefeinitionNode(job));
+      foreach (SPJobDefinition job in this._SharePointObject)
+        this.Nodes.Add(new SPJobDefeinitionNode(job));
     }
   }
 }

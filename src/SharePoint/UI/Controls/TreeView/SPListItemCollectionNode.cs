@@ -22,7 +22,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
       // Clearing before adding means each expansion shows only the current items.
       this.Nodes.Clear();
       foreach (SPListItem item in this._SharePointObject)
-        this.Nodes.Add((TreeNode) new SPListItemNode(item));
+        this.Nodes.Add(new SPListItemNode(item));
     }
   }
 }

@@ -21,9 +21,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
       this.Nodes.Clear();
       // Items and Folders both use the item collection node, so both are labelled "Items" with
       // their own count.
-      this.Nodes.Add((System.Windows.Forms.TreeNode) new SPListItemCollectionNode(this._SharePointObject.Items));
-      this.Nodes.Add((System.Windows.Forms.TreeNode) new SPListItemCollectionNode(this._SharePointObject.Folders));
-      this.Nodes.Add((System.Windows.Forms.TreeNode) new SPFormCollectionNode(this._SharePointObject.Forms));
+      this.Nodes.Add(new SPListItemCollectionNode(this._SharePointObject.Items));
+      this.Nodes.Add(new SPListItemCollectionNode(this._SharePointObject.Folders));
+      this.Nodes.Add(new SPFormCollectionNode(this._SharePointObject.Forms));
     }
   }
 }

@@ -22,10 +22,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
     public override void ShowChildren()
     {
       this.Nodes.Clear();
-      // The collection is walked through the non-generic enumerable, so each element is cast to a
-      // list template.
-      foreach (SPListTemplate spListTemplate in (System.Collections.IEnumerable) this._SharePointObject)
-        this.Nodes.Add((TreeNode) new SPListTemplateNode(spListTemplate));
+      foreach (SPListTemplate spListTemplate in this._SharePointObject)
+        this.Nodes.Add(new SPListTemplateNode(spListTemplate));
     }
   }
 }

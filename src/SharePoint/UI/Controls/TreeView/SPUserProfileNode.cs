@@ -12,8 +12,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
     private void p_Init()
     {
-      // The ID is boxed, so concatenation uses its string form.
-      this.Text = "User Profile: " + (object) this._SharePointObject.ID;
+      this.Text = "User Profile: " + this._SharePointObject.ID;
     }
 
     public override void ShowChildren()
@@ -22,11 +21,11 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
       // Both property collections come from the profile's manager, so they describe the property
       // schema, not this user's values.
       UserProfileManager profileManager = this._SharePointObject.ProfileManager;
-      this.Nodes.Add((System.Windows.Forms.TreeNode) new SPUserProfilePropertyCollectionNode(profileManager.Properties));
-      this.Nodes.Add((System.Windows.Forms.TreeNode) new SPUserProfilePropertyCollectionNode(profileManager.PropertiesWithSection));
+      this.Nodes.Add(new SPUserProfilePropertyCollectionNode(profileManager.Properties));
+      this.Nodes.Add(new SPUserProfilePropertyCollectionNode(profileManager.PropertiesWithSection));
       // The values come from the profile's own enumerator, which is passed to the child already
       // started.
-      this.Nodes.Add((System.Windows.Forms.TreeNode) new IDictionaryEnumeratorNode(this._SharePointObject.GetEnumerator(), "Property Values"));
+      this.Nodes.Add(new IDictionaryEnumeratorNode(this._SharePointObject.GetEnumerator(), "Property Values"));
     }
   }
 }

@@ -488,7 +488,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
                 // expanded node must implement IInteractiveTreeNode; if it doesn't, the
                 // InvalidCastException goes to the general catch and is logged. COMExceptions are
                 // logged too, but never reach the user.
-                SPSecurity.CodeToRunElevated cre = new SPSecurity.CodeToRunElevated(((IInteractiveTreeNode)(object)e.Node).AddDirectChildNodes);
+                SPSecurity.CodeToRunElevated cre = new SPSecurity.CodeToRunElevated(((IInteractiveTreeNode)e.Node).AddDirectChildNodes);
                 SPSecurity.RunWithElevatedPrivileges(cre);
             }
             catch (System.Runtime.InteropServices.COMException exc)
