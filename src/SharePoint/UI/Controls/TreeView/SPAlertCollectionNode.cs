@@ -12,7 +12,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
         private void p_Init()
         {
-            Text = "Alerts (" + _sharepointObject.Count + ")";
+            Text = "Alerts (" + _SharePointObject.Count + ")";
             ImageKey = "SPSALERT.GIF";
         }
 
@@ -21,7 +21,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             // Clearing first keeps repeated expands from duplicating alert nodes.
             Nodes.Clear();
 
-            foreach (SPAlert job in _sharepointObject)
+            foreach (SPAlert job in _SharePointObject)
             {
                 Nodes.Add(new SPAlertNode(job));
             }

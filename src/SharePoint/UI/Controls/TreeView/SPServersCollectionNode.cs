@@ -13,14 +13,14 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         private void p_Init()
         {
             // The count is captured once at construction.
-            Text = "Servers (" + _sharepointObject.Count + ")";
+            Text = "Servers (" + _SharePointObject.Count + ")";
             ImageKey = "SERVERS.GIF";
 
         }
 
         public SPServerCollection Servers
         {
-            get { return _sharepointObject; }
+            get { return _SharePointObject; }
         }
 
         public override void ShowChildren()
@@ -29,7 +29,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             // TreeView must be non-null, so the node has to be attached first.
             TreeView.BeginUpdate();
             Nodes.Clear();
-            foreach (SPServer server in _sharepointObject)
+            foreach (SPServer server in _SharePointObject)
             {
                 Nodes.Add(new SPServerNode(server));
             }

@@ -11,7 +11,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
         private void p_Init()
         {
-            Text = _sharepointObject.TypeName;
+            Text = _SharePointObject.TypeName;
         }
 
         public override void ShowChildren()
@@ -20,8 +20,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             // on every expand.
             Nodes.Clear();
 
-            Nodes.Add(new SPServiceNode(_sharepointObject.Service));
-            Nodes.Add(new SPPersistedObjectNode(_sharepointObject));
+            Nodes.Add(new SPServiceNode(_SharePointObject.Service));
+            Nodes.Add(new SPPersistedObjectNode(_SharePointObject));
         }
     }
 }

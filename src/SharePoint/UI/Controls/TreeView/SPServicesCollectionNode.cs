@@ -10,7 +10,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 		{
 			get
 			{
-				return this._sharepointObject;
+				return this._SharePointObject;
 			}
 		}
 
@@ -29,7 +29,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         {
             // The count is taken once, at construction, and is not updated if the collection
             // changes later.
-            this.Text = "Services (" + this._sharepointObject.Count.ToString() + ")";
+            this.Text = "Services (" + this._SharePointObject.Count.ToString() + ")";
         }
         #endregion
 
@@ -41,7 +41,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 			base.TreeView.BeginUpdate();
 			base.Nodes.Clear();
 
-			foreach (SPService service in this._sharepointObject)
+			foreach (SPService service in this._SharePointObject)
 			{
 				base.Nodes.Add(new SPServiceNode(service));
 			}

@@ -63,11 +63,6 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             get { return _SharePointObject; }
         }
 
-        protected T _sharepointObject
-        {
-            get { return _SharePointObject; }
-        }
-
         protected void AddPlaceHolderNode()
         {
             Nodes.Add(PLACEHOLDER_NODE_TEXT);

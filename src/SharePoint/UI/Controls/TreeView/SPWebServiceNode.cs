@@ -15,14 +15,14 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
 		private void p_Init()
 		{
-			Text = _sharepointObject.TypeName;
+			Text = _SharePointObject.TypeName;
 		}
 
 		public override void ShowChildren()
 		{
 			// Clearing first keeps a repeated expand from stacking duplicate children.
 			Nodes.Clear();
-			Nodes.Add(new SPWebApplicationCollectionNode(_sharepointObject.WebApplications));
+			Nodes.Add(new SPWebApplicationCollectionNode(_SharePointObject.WebApplications));
 		}
 	}
 }

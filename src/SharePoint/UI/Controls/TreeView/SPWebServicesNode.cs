@@ -40,7 +40,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         public override void ShowChildren()
         {
             Nodes.Clear();
-            foreach (SPWebService webService in _sharepointObject)
+            foreach (SPWebService webService in _SharePointObject)
             {
                 Nodes.Add(new SPWebServiceNode(webService));
             }

@@ -16,7 +16,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 		private void p_Init()
 		{
 			// The count is read once here, so the label can go stale.
-			Text = "Workflows (" + _sharepointObject.Count.ToString() + ")";
+			Text = "Workflows (" + _SharePointObject.Count.ToString() + ")";
 			// Collection nodes use the shared "folder" image key.
 			ImageKey = "folder";
 		}
@@ -24,7 +24,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 		public override void ShowChildren()
 		{
 			Nodes.Clear();
-			foreach (SPWorkflow item in _sharepointObject)
+			foreach (SPWorkflow item in _SharePointObject)
 			{
 				Nodes.Add(new SPWorkflowNode(item));
 			} 
