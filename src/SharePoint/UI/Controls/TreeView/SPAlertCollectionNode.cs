@@ -21,9 +21,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             // Clearing first keeps repeated expands from duplicating alert nodes.
             Nodes.Clear();
 
-            foreach (SPAlert job in _SharePointObject)
+            foreach (SPAlert alert in _SharePointObject)
             {
-                Nodes.Add(new SPAlertNode(job));
+                Nodes.Add(new SPAlertNode(alert));
             }
         }
 

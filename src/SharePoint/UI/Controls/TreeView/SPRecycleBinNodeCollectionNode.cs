@@ -18,9 +18,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         {
             // Clearing first keeps repeated expansion from duplicating recycle-bin entries.
             Nodes.Clear();
-            foreach ( SPRecycleBinItem Node in _SharePointObject )
+            foreach ( SPRecycleBinItem item in _SharePointObject )
             {
-                Nodes.Add(new SPRecycleBinItemNode(Node));
+                Nodes.Add(new SPRecycleBinItemNode(item));
             }
         }    
 

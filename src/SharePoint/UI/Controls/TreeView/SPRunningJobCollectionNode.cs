@@ -20,9 +20,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         {
             // Clearing first keeps repeated expansion from adding duplicate job nodes.
             Nodes.Clear();
-            foreach ( SPRunningJob join in _SharePointObject )
+            foreach ( SPRunningJob job in _SharePointObject )
             {
-                Nodes.Add(new SPRunningJobNode(join));
+                Nodes.Add(new SPRunningJobNode(job));
             }
         }
     }

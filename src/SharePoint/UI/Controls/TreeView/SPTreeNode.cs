@@ -28,8 +28,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             // Clearing first keeps repeated expansion from adding duplicate field nodes.
             this.Nodes.Clear();
 
-            foreach (SPField jd in _SharePointObject)
-                this.Nodes.Add(new SPFieldNode(jd));
+            foreach (SPField field in _SharePointObject)
+                this.Nodes.Add(new SPFieldNode(field));
         }
         #endregion
     }

@@ -43,8 +43,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             {                
                 ServerContext ctx=ServerContext.GetContext(_SharePointObject.ParentWeb.Site);
                 Microsoft.Office.Server.UserProfiles.UserProfileManager upMgr = new Microsoft.Office.Server.UserProfiles.UserProfileManager(ctx);
-                UserProfile one=upMgr.GetUserProfile(_SharePointObject.RawSid);
-                Nodes.Add(new SPUserProfileNode(one));
+                UserProfile profile=upMgr.GetUserProfile(_SharePointObject.RawSid);
+                Nodes.Add(new SPUserProfileNode(profile));
             }
             catch(Exception ex)
             {

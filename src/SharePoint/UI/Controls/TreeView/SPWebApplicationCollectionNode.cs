@@ -28,9 +28,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             this.TreeView.BeginUpdate();
             // Clearing also removes the placeholder added in p_Init.
             Nodes.Clear();
-            foreach (SPWebApplication service in this._SharePointObject)
+            foreach (SPWebApplication webApplication in this._SharePointObject)
             {
-                Nodes.Add(new SPWebApplicationNode(service));
+                Nodes.Add(new SPWebApplicationNode(webApplication));
             }
             this.TreeView.EndUpdate();
         }
@@ -62,9 +62,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
             // The node must already be in a TreeView, because TreeView is null otherwise.
             this.TreeView.BeginUpdate();
             Nodes.Clear();
-            foreach (SPWebApplication service in this._SharePointObject)
+            foreach (SPWebApplication webApplication in this._SharePointObject)
             {
-                Nodes.Add(new SPWebApplicationNode(service));
+                Nodes.Add(new SPWebApplicationNode(webApplication));
             }
             this.TreeView.EndUpdate();
         }
