@@ -5,8 +5,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
     internal class SPApplicationPoolCollectionNode
         : SPTreeNodeBase<SPApplicationPoolCollection>
     {
-        public SPApplicationPoolCollectionNode(SPApplicationPoolCollection jobs)
-            : base(jobs)
+        public SPApplicationPoolCollectionNode(SPApplicationPoolCollection pools)
+            : base(pools)
         {
             p_Init();
         }

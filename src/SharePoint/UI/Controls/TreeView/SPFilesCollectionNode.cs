@@ -4,8 +4,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     internal class SPFilesCollectionNode : SPTreeNodeBase<SPFileCollection>
     {
-        public SPFilesCollectionNode(SPFileCollection jobs)
-            : base(jobs)
+        public SPFilesCollectionNode(SPFileCollection files)
+            : base(files)
         {
             this.p_Init();
         }

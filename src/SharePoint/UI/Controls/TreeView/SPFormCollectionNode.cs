@@ -5,8 +5,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
   internal class SPFormCollectionNode : SPTreeNodeBase<SPFormCollection>
   {
-    public SPFormCollectionNode(SPFormCollection jobs)
-      : base(jobs)
+    public SPFormCollectionNode(SPFormCollection forms)
+      : base(forms)
     {
       this.p_Init();
     }

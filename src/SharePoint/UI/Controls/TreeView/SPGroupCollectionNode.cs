@@ -5,8 +5,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     class SPGroupCollectionNode : SPTreeNodeBase<SPGroupCollection>
     {
-        public SPGroupCollectionNode(SPGroupCollection jobs)
-            : base(jobs)
+        public SPGroupCollectionNode(SPGroupCollection groups)
+            : base(groups)
         {
             p_Init();
         }

@@ -10,8 +10,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView {
 
     internal class SPLinkCollectionNode : SPTreeNodeBase<SPLinkCollection> {
 
-        public SPLinkCollectionNode(SPLinkCollection jobs)
-            : base(jobs) {
+        public SPLinkCollectionNode(SPLinkCollection links)
+            : base(links) {
             p_Init();
         }
 

@@ -10,8 +10,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 	/// </summary>
 	internal class SPFieldCollectionNode : SPTreeNodeBase<SPFieldCollection>
 	{
-        public SPFieldCollectionNode(SPFieldCollection jobs)
-            : base(jobs)
+        public SPFieldCollectionNode(SPFieldCollection fields)
+            : base(fields)
 		{
             this.p_Init();
 		}

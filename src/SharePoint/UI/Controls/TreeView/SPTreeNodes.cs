@@ -60,8 +60,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
     internal class SPFolderCollectionNode : SPTreeNodeBase<SPFolderCollection>
     {
-        public SPFolderCollectionNode(SPFolderCollection jobs)
-            : base(jobs)
+        public SPFolderCollectionNode(SPFolderCollection folders)
+            : base(folders)
         { p_Init(); }
 
         void p_Init()
@@ -103,8 +103,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 
     internal class SPModuleCollectionNode : SPTreeNodeBase<SPModuleCollection>
     {
-        public SPModuleCollectionNode(SPModuleCollection jobs)
-            : base(jobs)
+        public SPModuleCollectionNode(SPModuleCollection modules)
+            : base(modules)
         { p_Init(); }
 
         void p_Init()

@@ -6,8 +6,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {    internal class SPWebModificationCollectionNode :
     SPTreeNodeBase<Collection<SPWebConfigModification>>
     {
-        public SPWebModificationCollectionNode(Collection<SPWebConfigModification> features)
-            : base(features)
+        public SPWebModificationCollectionNode(Collection<SPWebConfigModification> modifications)
+            : base(modifications)
         {
             p_Init();
         }

@@ -5,8 +5,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
     internal class SPWebServiceCollectionNode
         : SPTreeNodeBase<SPWebServiceCollection>
     {
-        public SPWebServiceCollectionNode(SPWebServiceCollection webServers)
-            : base(webServers)
+        public SPWebServiceCollectionNode(SPWebServiceCollection webServices)
+            : base(webServices)
         {
             p_Init();
         }

@@ -5,8 +5,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
     internal class SPWebTemplateCollectionNode : SPTreeNodeBase<SPWebTemplateCollection>
     {
-        public SPWebTemplateCollectionNode(SPWebTemplateCollection webServers, string text)
-            : base(webServers)
+        public SPWebTemplateCollectionNode(SPWebTemplateCollection templates, string text)
+            : base(templates)
         {
             p_Init(text);
         }

@@ -5,8 +5,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
     internal class SPWebTemplateNode
         : SPTreeNodeBase<SPWebTemplate>
     {
-        public SPWebTemplateNode(SPWebTemplate webService)
-            : base(webService)
+        public SPWebTemplateNode(SPWebTemplate template)
+            : base(template)
         {
             p_Init();
         }

@@ -5,8 +5,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
     internal class SPWorkItemCollectionNode
         : SPTreeNodeBase<SPWorkItemCollection>
     {
-        public SPWorkItemCollectionNode(SPWorkItemCollection jobs)
-            : base(jobs)
+        public SPWorkItemCollectionNode(SPWorkItemCollection workItems)
+            : base(workItems)
         {
             p_Init();
         }

@@ -7,8 +7,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 	class SPWorkflowCollectionNode : LiveEventLogListener.SharePoint.UI.Controls.TreeView.SPTreeNodeBase<SPWorkflowCollection>
 	{
 
-		public SPWorkflowCollectionNode(SPWorkflowCollection jobs)
-			: base(jobs)
+		public SPWorkflowCollectionNode(SPWorkflowCollection workflows)
+			: base(workflows)
 		{
 			p_Init();
 		}
