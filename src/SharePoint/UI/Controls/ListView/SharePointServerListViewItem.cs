@@ -22,22 +22,21 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.ListView
 
         private void p_Init()
         {
-            ListViewItem li = this;
-            li.Text = (_server.Name);
-            li.SubItems.Add(_server.DisplayName);
-            li.SubItems.Add(_server.Role.ToString());
-            li.SubItems.Add(_server.Address);
-            li.SubItems.Add(_server.Id.ToString());
-            li.SubItems.Add(_server.NeedsUpgrade.ToString());
-            li.SubItems.Add(_server.Status.ToString());
-            li.SubItems.Add(_server.Version.ToString());
-            li.SubItems.Add(_server.ServiceInstances.Count.ToString());
-            li.SubItems.Add(_server.Properties.Count.ToString());
-            li.Name = _server.Name;
-            li.Tag = _server;
-            li.ImageIndex = SharePointServerListView.getImageIndex(_server);
-            li.Checked = !(_server.Role == SPServerRole.Invalid);
-            li.ToolTipText = BuildServerInfoString();
+            Text = _server.Name;
+            SubItems.Add(_server.DisplayName);
+            SubItems.Add(_server.Role.ToString());
+            SubItems.Add(_server.Address);
+            SubItems.Add(_server.Id.ToString());
+            SubItems.Add(_server.NeedsUpgrade.ToString());
+            SubItems.Add(_server.Status.ToString());
+            SubItems.Add(_server.Version.ToString());
+            SubItems.Add(_server.ServiceInstances.Count.ToString());
+            SubItems.Add(_server.Properties.Count.ToString());
+            Name = _server.Name;
+            Tag = _server;
+            ImageIndex = SharePointServerListView.getImageIndex(_server);
+            Checked = !(_server.Role == SPServerRole.Invalid);
+            ToolTipText = BuildServerInfoString();
             if (0 == string.Compare(Environment.MachineName, _server.Name, StringComparison.OrdinalIgnoreCase))
             {
                 BackColor = System.Drawing.Color.LightSkyBlue;
