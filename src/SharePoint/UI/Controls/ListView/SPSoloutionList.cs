@@ -147,7 +147,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.ListView
 
                 // Adds the chosen package to the local farm's solution store. The list shown here
                 // is not updated by this call.
-                SPSolution sol = Microsoft.SharePoint.Administration.SPFarm.Local.Solutions.Add(openFileDialog1.FileName);
+                Microsoft.SharePoint.Administration.SPFarm.Local.Solutions.Add(openFileDialog1.FileName);
             }
         }
 

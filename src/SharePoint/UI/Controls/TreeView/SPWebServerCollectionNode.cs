@@ -16,7 +16,7 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
         private void p_Init()
         {
             // For example, three servers give "Web Servers (3)".
-            this.Text = "Web Servers" + (" (" + _SharePointObject.Count.ToString() + ")").ToString();
+            this.Text = "Web Servers (" + _SharePointObject.Count.ToString() + ")";
         }
 
         /// <summary>
