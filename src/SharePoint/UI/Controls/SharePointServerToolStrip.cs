@@ -15,9 +15,9 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
         {
             // The farm button has no dropdown items of its own; its servers become separate
             // top-level buttons, not children of it.
-            ToolStripDropDownButton Button = new ToolStripDropDownButton(farm.Name);            
-            Items.Add(Button);
-            Button.Tag = farm;
+            ToolStripDropDownButton button = new ToolStripDropDownButton(farm.Name);            
+            Items.Add(button);
+            button.Tag = farm;
             Add(farm.Servers);
         }
 
@@ -28,25 +28,25 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
 
         public void Add(SPServer server, ToolStripMenuItem button)
         {
-            ToolStripItem Temp;
+            ToolStripItem current;
             if (null == button)
             {
                 // Without a parent menu item the server becomes a top-level dropdown button;
                 // otherwise it is nested under the given item.
-                Temp = new ToolStripDropDownButton(server.Name);
-                Items.Add(Temp);
+                current = new ToolStripDropDownButton(server.Name);
+                Items.Add(current);
             }
             else
             {
-                Temp = button.DropDownItems.Add(server.Name);
+                current = button.DropDownItems.Add(server.Name);
             }
             // Item names come from server names, so two servers with the same name give items with
             // the same name.
-            Temp.Name = "ts_DDButton_SPServer_" + server.Name;
-            Temp.Tag = server;
+            current.Name = "ts_DDButton_SPServer_" + server.Name;
+            current.Tag = server;
             // Servers with the Invalid role are still listed but disabled.
-            Temp.Enabled = (SPServerRole.Invalid != server.Role);
-            AddCollectionsToMenuITem(Temp, server);
+            current.Enabled = (SPServerRole.Invalid != server.Role);
+            AddCollectionsToMenuITem(current, server);
         }
 
         public void Add(SPServerCollection Servers)
@@ -64,14 +64,13 @@ namespace LiveEventLogListener.SharePoint.UI.Controls
 
         public void AddCollectionsToMenuITem(ToolStripItem menu, SPServer server)
         {
-            ToolStripMenuItem Services = new ToolStripMenuItem("Services");
+            ToolStripMenuItem servicesMenu = new ToolStripMenuItem("Services");
             // The cast requires a dropdown item; both kinds created by Add(SPServer,
             // ToolStripMenuItem) satisfy it.
-            ToolStripDropDownItem m = (ToolStripDropDownItem)menu;
-            m.DropDownItems.Add(Services);
+            ((ToolStripDropDownItem)menu).DropDownItems.Add(servicesMenu);
             foreach ( SPServiceInstance instance in server.ServiceInstances )
             {
-                AddCollectionsToMenuITem(Services, instance);
+                AddCollectionsToMenuITem(servicesMenu, instance);
             }
         }
 
