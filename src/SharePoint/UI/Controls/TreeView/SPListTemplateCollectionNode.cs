@@ -1,5 +1,4 @@
 using Microsoft.SharePoint;
-using System.Windows.Forms;
 
 namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
