@@ -1,12 +1,11 @@
 using Microsoft.SharePoint;
-using System.Windows.Forms;
 
 namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
 {
   internal class SPFormCollectionNode : SPTreeNodeBase<SPFormCollection>
   {
-    public SPFormCollectionNode(SPFormCollection jobs)
-      : base(jobs)
+    public SPFormCollectionNode(SPFormCollection forms)
+      : base(forms)
     {
       this.p_Init();
     }
@@ -21,9 +20,8 @@ namespace LiveEventLogListener.SharePoint.UI.Controls.TreeView
     public override void ShowChildren()
     {
       this.Nodes.Clear();
-      // Each element is cast to a form while walking the non-generic enumerable.
-      foreach (SPForm spForm in (System.Collections.IEnumerable) this._SharePointObject)
-        this.Nodes.Add((TreeNode) new SPFormNode(spForm));
+      foreach (SPForm spForm in this._SharePointObject)
+        this.Nodes.Add(new SPFormNode(spForm));
     }
   }
 }
